@@ -1,0 +1,1195 @@
+using BFDX.OBDEVIO.BaseClass.Datas;
+using BFDX.Cryptography;
+using BFDX.IO;
+using BFDX.IO.USB;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Security.Cryptography;
+using System.Threading;
+using System.Windows.Forms;
+using System.Text;
+
+internal static class UsbSecureChannel
+{
+	private static readonly byte[] _EOT;
+
+	private static readonly byte[] _ENQ;
+
+	private static readonly byte[] _USBRTDTest;
+
+	private static AesCipher _aesServer;
+
+	private static MD5CryptoServiceProvider _md5CryptoServiceProvider;
+
+	static UsbSecureChannel()
+	{
+		byte[] eOT = new byte[1];
+		eOT[0] = FrameMarkers.cdy();
+		UsbSecureChannel._EOT = eOT;
+		byte[] eNQ = new byte[1];
+		eNQ[0] = FrameMarkers.cdz();
+		UsbSecureChannel._ENQ = eNQ;
+		byte[] numArray2 = new byte[1];
+		numArray2[0] = FrameMarkers.cea();
+		UsbSecureChannel._USBRTDTest = numArray2;
+		UsbSecureChannel._aesServer = new AesCipher();
+		UsbSecureChannel._aesServer.IV = Convert.FromBase64String(StringResolver.GetString(534284867));
+		UsbSecureChannel._md5CryptoServiceProvider = new MD5CryptoServiceProvider();
+	}
+
+	internal static bool TryOpenDevice(IntPtr hWnd, out ProUSB usb)
+	{
+		return UsbSecureChannel.TryOpenDeviceAtBaud(hWnd, 1000, out usb);
+	}
+
+	internal static bool TryOpenDeviceAtBaud(IntPtr hWnd, int timeout, out ProUSB usb)
+	{
+		int index = 0;
+		while (index < DeviceRegistry.GetAllConfigs().Length)
+		{
+			DeviceInfo devInfo = DeviceRegistry.GetAllConfigs()[index].dqm();
+			ProUSB proUSB = new ProUSB(hWnd, devInfo, timeout, 0, false);
+			usb = proUSB;
+			if (ProUSB.Validation(usb))
+			{
+				return true;
+			}
+			index++;
+		}
+		usb = null;
+		return false;
+	}
+
+	internal static bool RequestStatus(ProUSB usb)
+	{
+		return UsbSecureChannel.USB_HexConfig(StringResolver.GetString(534284898), usb);
+	}
+
+	internal static bool SendIdentify(ProUSB usb)
+	{
+		return UsbSecureChannel.USB_HexConfig(StringResolver.GetString(534284906), usb);
+	}
+
+	internal static bool SendDisconnect(ProUSB usb)
+	{
+		return UsbSecureChannel.USB_HexConfig(StringResolver.GetString(534284946), usb);
+	}
+
+	private static bool USB_HexConfig(string usbCommand, ProUSB usb)
+	{
+		try
+		{
+			StatusLog.cmo(StringResolver.GetString(534284954) + usbCommand);
+			if (UsbSecureChannel.USB_SendCommand(usb, usbCommand, true) && UsbSecureChannel.USB_wait(usb))
+			{
+				StatusLog.cmu();
+				return true;
+			}
+		}
+		catch
+		{
+		}
+		StatusLog.cmv();
+		return false;
+	}
+
+	internal static bool SendQueryFrame(ProUSB usb)
+	{
+		try
+		{
+			if (ProUSB.Validation(usb) && usb.Transmit(UsbSecureChannel._USBRTDTest))
+			{
+				return true;
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	internal static bool ReceiveChecksummedFrame(ref byte[] frame, ProUSB usb)
+	{
+		try
+		{
+			int length = frame.Length;
+			if (frame[length - 1] == UsbSecureChannel.ComputeChecksum(frame))
+			{
+				if (UsbSecureChannel.USB_SendCommand(usb, frame, true) && UsbSecureChannel.USB_wait(usb))
+				{
+					return true;
+				}
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	internal static bool ReceiveFrameOfLength(ref byte[] buf, int block, ProUSB usb)
+	{
+		return UsbSecureChannel.ReceiveDataBlock(ref buf, block, 0, usb);
+	}
+
+	internal static bool ReceiveDataBlock(ref byte[] buf, int block, int subBlock, ProUSB usb)
+	{
+		try
+		{
+			int length = buf.Length;
+			byte[] request = new byte[4];
+			request[0] = 82;
+			request[1] = (byte)(block >> 4 & 255);
+			request[2] = (byte)((block << 4 & 255) + subBlock);
+			request[3] = (byte)length;
+			if (ProUSB.Validation(usb))
+			{
+				byte[] response;
+				if (UsbSecureChannel.USB_SendCommand(usb, request, true) && UsbSecureChannel.USB_SendCommand(usb, length + 5, true, out response) && response[response.Length - 1] == UsbSecureChannel.ComputeChecksum(response))
+				{
+					Array.Copy(response, 4, buf, 0, length);
+					return true;
+				}
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	internal static bool SendFrame(byte[] frame, ProUSB usb)
+	{
+		try
+		{
+			if (ProUSB.Validation(usb) && usb.Transmit(frame) && UsbSecureChannel.USB_wait(usb))
+			{
+				return true;
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	internal static bool SendCommandAndAwaitAck(byte[] header, int index, ProUSB usb)
+	{
+		try
+		{
+			byte[] command = new byte[2];
+			command[0] = 16;
+			command[1] = (byte)(index + 1);
+			if (ProUSB.Validation(usb))
+			{
+				byte[] response = null;
+				if (usb.Transmit(command) && usb.Receive(ref response, 8))
+				{
+					Array.Copy(response, header, 8);
+					if (usb.Transmit(UsbSecureChannel._EOT) && usb.Receive(ref response, 1))
+					{
+						if (response[0] == 6 || response[0] == 21)
+						{
+							return true;
+						}
+					}
+				}
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	internal static bool SendRawFrame(byte[] frame, ProUSB usb)
+	{
+		try
+		{
+			if (ProUSB.Validation(usb) && usb.Transmit(frame) && UsbSecureChannel.USB_wait(usb))
+			{
+				return true;
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	internal static int ExchangeSingleByte(byte[] command, ProUSB usb)
+	{
+		byte[] numArray = null;
+		try
+		{
+			if (ProUSB.Validation(usb) && usb.Transmit(command) && usb.Receive(ref numArray, 1))
+			{
+				int num3 = (int)numArray[0];
+				if (usb.Transmit(UsbSecureChannel._EOT) && UsbSecureChannel.USB_wait(usb))
+				{
+					return num3;
+				}
+			}
+		}
+		catch
+		{
+		}
+		return -1;
+	}
+
+	private static bool USB_wait(ProUSB usb)
+	{
+		byte[] numArray = null;
+		try
+		{
+			if (ProUSB.Validation(usb) && usb.Receive(ref numArray, 1))
+			{
+				return numArray[0] == FrameMarkers.cdy();
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	public static bool SendResetFrame(ProUSB usb)
+	{
+		try
+		{
+			if (ProUSB.Validation(usb) && usb.Transmit(UsbSecureChannel._ENQ))
+			{
+				return true;
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	private static bool USB_EOT(ProUSB usb)
+	{
+		try
+		{
+			if (ProUSB.Validation(usb) && usb.Transmit(UsbSecureChannel._EOT))
+			{
+				return true;
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	internal static byte ComputeChecksum(byte[] b)
+	{
+		int num;
+		int num1 = 0;
+		byte num2 = 0;
+		int length = (int)b.Length - 1;
+		num = 0;
+		while (num < length)
+		{
+			if (b[num] == 87)
+			{
+				break;
+			}
+			num++;
+		}
+		num = num + 4;
+		while (num < length)
+		{
+			num1 = num1 + b[num];
+			num++;
+		}
+		num2 = Convert.ToByte(num1 % 256);
+		return num2;
+	}
+
+	internal static void SetKeyFromPassword(string strKey)
+	{
+		if (string.IsNullOrEmpty(strKey))
+		{
+			strKey = string.Empty;
+		}
+		byte[] bytes = Encoding.ASCII.GetBytes(strKey);
+		bytes = UsbSecureChannel._md5CryptoServiceProvider.ComputeHash(bytes);
+		UsbSecureChannel._aesServer.Key = bytes;
+	}
+
+	internal static byte[] EncryptPayload(byte[] buf)
+	{
+		return UsbSecureChannel._aesServer.Encrypt(buf);
+	}
+
+	internal static byte[] DecryptPayload(byte[] buf)
+	{
+		return UsbSecureChannel._aesServer.Decrypt(buf);
+	}
+
+	private static bool USB_SendCommand(ProUSB usb, string usbCommand)
+	{
+		return UsbSecureChannel.USB_SendCommand(usb, usbCommand, false);
+	}
+
+	private static bool USB_SendCommand(ProUSB usb, string usbCommand, bool isCrypt)
+	{
+		if (usbCommand == null)
+		{
+			usbCommand = string.Empty;
+		}
+		byte[] bytes = Encoding.ASCII.GetBytes(usbCommand);
+		bool rTD = UsbSecureChannel.USB_SendCommand(usb, bytes, isCrypt);
+		return rTD;
+	}
+
+	private static bool USB_SendCommand(ProUSB usb, byte[] command)
+	{
+		return UsbSecureChannel.USB_SendCommand(usb, command, false);
+	}
+
+	private static bool USB_SendCommand(ProUSB usb, byte[] command, bool isCrypt)
+	{
+		if (isCrypt)
+		{
+			command = UsbSecureChannel._aesServer.Encrypt(command);
+		}
+		bool flag = usb.Transmit(command);
+		return flag;
+	}
+
+	private static bool USB_SendCommand(ProUSB usb, int size, out byte[] buf)
+	{
+		return UsbSecureChannel.USB_SendCommand(usb, size, false, out buf);
+	}
+
+	private static bool USB_SendCommand(ProUSB usb, int size, bool isCrypt, out byte[] buf)
+	{
+		buf = null;
+		if (isCrypt)
+		{
+			int num = 0;
+			if (size < 16)
+			{
+				num = 16;
+			}
+			else
+			{
+				num = (size / 16 + 1) * 16;
+			}
+			if (usb.Receive(ref buf, num))
+			{
+				buf = UsbSecureChannel._aesServer.Decrypt(buf);
+				if ((int)buf.Length == size)
+				{
+					return true;
+				}
+				buf = null;
+				return false;
+			}
+			else
+			{
+				buf = null;
+				return false;
+			}
+		}
+		else
+		{
+			if (usb.Receive(ref buf, size))
+			{
+				return true;
+			}
+			buf = null;
+			return false;
+		}
+	}
+
+	private static bool USB_SendCommand(ProUSB usb, bool isCrypt, out byte[] buf)
+	{
+		buf = null;
+		if (!usb.Receive(ref buf))
+		{
+			buf = null;
+			return false;
+		}
+		if (!isCrypt)
+		{
+			return true;
+		}
+		if ((int)buf.Length == 1)
+		{
+			if (buf[0] == FrameMarkers.cdy() || buf[0] == FrameMarkers.cdz() || buf[0] == FrameMarkers.cef() || buf[0] == FrameMarkers.cea())
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+		else
+		{
+			buf = UsbSecureChannel._aesServer.Decrypt(buf);
+			if (buf != null)
+			{
+				return true;
+			}
+			buf = null;
+			return false;
+		}
+	}
+
+	internal static bool TryReadSerial(ProUSB usb, out string did)
+	{
+		byte[] numArray;
+		byte[] numArray1;
+		byte[] numArray2 = new byte[2];
+		numArray2[0] = 2;
+		numArray = numArray2;
+		numArray = PacketBuilder.bfi(FrameMarkers.ceb(), numArray);
+		if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_SendCommand(usb, true, out numArray1))
+		{
+			byte[] numArray3 = new byte[16];
+			Array.Copy(numArray1, 8, numArray3, 0, 16);
+			did = ByteConverter.aox(numArray3);
+			if (SerialValidator.afs(did))
+			{
+				return true;
+			}
+		}
+		did = string.Empty;
+		UsbSecureChannel.SendResetFrame(usb);
+		return false;
+	}
+
+	internal static ErrorSink ReadKeyRecord(ProUSB usb)
+	{
+		try
+		{
+			byte[] numArray;
+			byte[] numArray1;
+			byte[] numArray2 = new byte[2];
+			numArray2[0] = 1;
+			numArray = numArray2;
+			numArray = PacketBuilder.bfi(FrameMarkers.ceb(), numArray);
+			StatusLog.cmo(StringResolver.GetString(534284935));
+			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_SendCommand(usb, true, out numArray1))
+			{
+				StatusLog.cmu();
+				byte[] numArray3 = new byte[16];
+				Array.Copy(numArray1, 8, numArray3, 0, 16);
+				ErrorSink record;
+				if (EnvelopeSender.bfs(numArray3, out record))
+				{
+					return record;
+				}
+			}
+		}
+		catch
+		{
+		}
+		return null;
+	}
+
+	public static bool RunProgramSession(Form form, DeviceConfig config, ComponentBase component, ProUSB usb)
+	{
+		if (!UsbSecureChannel.USB_ConfirmDevice(usb))
+		{
+			return false;
+		}
+		while (true)
+		{
+			byte[] numArray;
+			if (!UsbSecureChannel.USB_SendCommand(usb, true, out numArray))
+			{
+				MessageDisplay.btt(form, StringTable.cel(5640));
+				return false;
+			}
+			if (numArray.Length == 1 && numArray[0] == FrameMarkers.cea())
+			{
+				StatusLog.cmr();
+				if (config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14(component))
+				{
+					MessageDisplay.btt(form, StringTable.cel(5634));
+					return true;
+				}
+				MessageDisplay.btt(form, StringTable.cel(5650), StringTable.cel(5654));
+				return false;
+			}
+			if (!UsbSecureChannel.DispatchFrame(numArray, component))
+			{
+				break;
+			}
+			if (UsbSecureChannel.USB_EOT(usb))
+			{
+				continue;
+			}
+			MessageDisplay.btt(form, StringTable.cel(5640));
+			return false;
+		}
+		UsbSecureChannel.SendResetFrame(usb);
+		MessageDisplay.btt(form, StringTable.cel(5654));
+		return false;
+	}
+
+	private static bool USB_ConfirmDevice(ProUSB usb)
+	{
+		try
+		{
+			byte[] numArray = PacketBuilder.bfi(FrameMarkers.ceb());
+			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true))
+			{
+				return true;
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	public static bool DispatchFrame(byte[] receiveData, ComponentBase component)
+	{
+		if ((int)receiveData.Length < 6)
+		{
+			return false;
+		}
+		if (receiveData[0] != FrameMarkers.cdw() || receiveData[1] != FrameMarkers.cee() || receiveData[(int)receiveData.Length - 1] != FrameMarkers.cdx())
+		{
+			StatusLog.cmq(StringResolver.GetString(534284511));
+			return false;
+		}
+		int num = ByteConverter.aox(receiveData, 2);
+		if ((int)receiveData.Length != num + 6)
+		{
+			StatusLog.cmq(StringResolver.GetString(534284458));
+			return false;
+		}
+		if (num == 0)
+		{
+			return true;
+		}
+		int num1 = ByteConverter.aox(receiveData, 6);
+		if (num1 == 0)
+		{
+			return true;
+		}
+		if ((num - 4) % num1 != 0)
+		{
+			StatusLog.cmq(StringResolver.GetString(534284986));
+			return false;
+		}
+		IRegistry registry = component.__na7a4ee5dfa09fb4551ea561c().__n00cbacaba23999aec2704115();
+		FrameKind kind = (FrameKind)receiveData[4];
+		byte item = receiveData[5];
+		int num2 = (num - 4) / num1;
+		byte[] numArray = new byte[num2];
+		for (int num3 = 0; num3 < num1; num3++)
+		{
+			Array.Copy(receiveData, num3 * num2 + 8, numArray, 0, num2);
+			switch (kind)
+			{
+				case FrameKind.SerialNumber:
+				{
+					byte[] numArray1 = new byte[16];
+					Array.Copy(receiveData, 8, numArray1, 0, 16);
+					string str = ByteConverter.aox(numArray1);
+					if (!SerialValidator.afs(str))
+					{
+						str = string.Empty;
+					}
+					component.__n72ad35f0b4ae3bb9de20ef60().ceu(str);
+					return true;
+				}
+				case FrameKind.Marker:
+					if (EnvelopeSender.bfs(registry.__n53653c9aacdb54a35a8b6048(), numArray, component.__ndd91d2dfc4f86bf926811b14()))
+					{
+						return true;
+					}
+					StatusLog.cmq(StringResolver.GetString(534285021));
+					return false;
+				case FrameKind.Table:
+					if (EnvelopeSender.bfs(registry.__n104bd6a956c2086589df8b88(), numArray, component.__ndd91d2dfc4f86bf926811b14()))
+					{
+						return true;
+					}
+					StatusLog.cmq(StringResolver.GetString(534285050));
+					return false;
+				case FrameKind.Binding:
+					if (!EnvelopeSender.bfs(registry.__n23a3a4a513c357d5df53688a(), numArray, component.__ne2fdcb2743aaa57a5ea2e590()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534285075));
+						return false;
+					}
+					break;
+				case FrameKind.Alarm:
+					if (EnvelopeSender.bfs(registry.__n02fbaba7895ee5835b8dd540(), numArray, component.__nc0092e7a489ebc8739f2b1ea()))
+					{
+						return true;
+					}
+					StatusLog.cmq(StringResolver.GetString(534285060));
+					return false;
+				case FrameKind.Bridge:
+					if (EnvelopeSender.bfs(registry.__nbc5a36512cada00d28762754(), numArray, component.__n8558cc8f2cb8a02652e51936()))
+					{
+						return true;
+					}
+					StatusLog.cmq(StringResolver.GetString(534285117));
+					return false;
+				case FrameKind.AckHandler:
+					if (EnvelopeSender.bfs(registry.__n479815b0770f52e1134710f2(), numArray, component.__n2e7c5f05eb732965989b60ac()))
+					{
+						return true;
+					}
+					StatusLog.cmq(StringResolver.GetString(534285146));
+					return false;
+				case FrameKind.Channel:
+					if (object.ReferenceEquals(component.__n72ad35f0b4ae3bb9de20ef60().ceu(), DeviceRegistry.GetConfigG()))
+					{
+						if (EnvelopeSender.bfs(item, numArray, component.__nb5861a2f689803d2d6b24458()))
+						{
+							return true;
+						}
+						StatusLog.cmq(StringResolver.GetString(534285169));
+						return false;
+					}
+					if (EnvelopeSender.bfs(registry.__na09aed2a8f3690ca1d5e8602(), numArray, component.__nb5861a2f689803d2d6b24458()))
+					{
+						return true;
+					}
+					StatusLog.cmq(StringResolver.GetString(534285186));
+					return false;
+				case FrameKind.ChannelAnalogItem:
+					if (!EnvelopeSender.bft(registry.__n62284d1f27ff49ca86d57822(), numArray, component.__nb5861a2f689803d2d6b24458()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534285247));
+						return false;
+					}
+					break;
+				case FrameKind.ChannelMessage:
+					if (!EnvelopeSender.bfu(registry.__n31293119ac847b26baa649d7(), numArray, component.__nb5861a2f689803d2d6b24458()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534285270));
+						return false;
+					}
+					break;
+				case FrameKind.AnalogSource:
+					if (!EnvelopeSender.bfs(registry.__n7128821c106f73daba74ecd1(), numArray, SignalTypes.Analog, component.__ndd91d2dfc4f86bf926811b14()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534285299));
+						return false;
+					}
+					break;
+				case FrameKind.DigitalSource:
+					if (!EnvelopeSender.bfs(registry.__n9945979d813e3fc64bb0d3ea(), numArray, SignalTypes.Digital, component.__ndd91d2dfc4f86bf926811b14()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534285294));
+						return false;
+					}
+					break;
+				case FrameKind.Forwarder:
+					if (!EnvelopeSender.bfs(registry.__n0d5591fb0a6c1cc3d06aa702(), numArray, component.__n91dd27962ee10152189a17c8()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534284293));
+						return false;
+					}
+					break;
+				case FrameKind.Playlist:
+					if (!EnvelopeSender.bfs(registry.__n23e6a0b5bd72debedfbaa205(), numArray, component.__nc248d2561644145e7a7cbde3()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534284348));
+						return false;
+					}
+					break;
+				case FrameKind.PlaylistItem:
+					if (!EnvelopeSender.bft(registry.__nccfb8fffc5be293e8b2f31ed(), numArray, component.__nc248d2561644145e7a7cbde3()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534284369));
+						return false;
+					}
+					break;
+				case FrameKind.Cache:
+					if (EnvelopeSender.bfs(registry.__n82ec1741334a5cc0f8f55f59(), numArray, component.__n5d8d7572d67b5c35bc246762()))
+					{
+						return true;
+					}
+					StatusLog.cmq(StringResolver.GetString(534284362));
+					return false;
+				case FrameKind.Team:
+					if (!EnvelopeSender.bfs(registry.__n5721d6b4c5363ecf2606033b(), numArray, component.__nb00946e8fbbe050215c68951()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534284387));
+						return false;
+					}
+					break;
+				case FrameKind.StatusFlags:
+					if (EnvelopeSender.bfs(registry.__n7d353383bd371803665139e6(), numArray, component.__n10c055c9e719dd5cd564d229()))
+					{
+						return true;
+					}
+					StatusLog.cmq(StringResolver.GetString(534284442));
+					return false;
+				case FrameKind.Schedule:
+					if (!EnvelopeSender.bfs(registry.__nf74c89b1796b96557cb695e6(), numArray, component.__ndb14ba684d24af9f1d1bdb35()))
+					{
+						StatusLog.cmq(StringResolver.GetString(534284467));
+						return false;
+					}
+					break;
+				default:
+					break;
+			}
+		}
+		return true;
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, ComponentMarker marker, ProUSB usb)
+	{
+		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n53653c9aacdb54a35a8b6048(), marker);
+		byte[] _eOT = PacketBuilder.bfi(FrameKind.Marker, config.__n00cbacaba23999aec2704115().__n53653c9aacdb54a35a8b6048(), numArray);
+		return UsbSecureChannel.UserTransmit(_eOT, usb);
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, TableBase table, ProUSB usb)
+	{
+		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n104bd6a956c2086589df8b88(), table, config);
+		byte[] _eOT = PacketBuilder.bfi(FrameKind.Table, config.__n00cbacaba23999aec2704115().__n104bd6a956c2086589df8b88(), numArray);
+		return UsbSecureChannel.UserTransmit(_eOT, usb);
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, Binding binding, ProUSB usb)
+	{
+		byte[] numArray;
+		List<NamedItem> items = binding.dkb();
+		if (items.Count > 0)
+		{
+			foreach (NamedItem namedItem in items)
+			{
+				byte[] numArray1 = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n23a3a4a513c357d5df53688a(), namedItem);
+				numArray = PacketBuilder.bfi(FrameKind.Binding, config.__n00cbacaba23999aec2704115().__n23a3a4a513c357d5df53688a(), numArray1);
+				if (!UsbSecureChannel.UserTransmit(numArray, usb))
+				{
+					return false;
+				}
+			}
+		}
+		else
+		{
+			numArray = PacketBuilder.bfi(FrameKind.Binding);
+			if (!UsbSecureChannel.UserTransmit(numArray, usb))
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, AlarmSettings alarmSettings, ProUSB usb)
+	{
+		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n02fbaba7895ee5835b8dd540(), alarmSettings);
+		byte[] _eOT = PacketBuilder.bfi(FrameKind.Alarm, config.__n00cbacaba23999aec2704115().__n02fbaba7895ee5835b8dd540(), numArray);
+		return UsbSecureChannel.UserTransmit(_eOT, usb);
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, Bridge bridge, ProUSB usb)
+	{
+		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__nbc5a36512cada00d28762754(), bridge);
+		byte[] _eOT = PacketBuilder.bfi(FrameKind.Bridge, config.__n00cbacaba23999aec2704115().__nbc5a36512cada00d28762754(), numArray);
+		return UsbSecureChannel.UserTransmit(_eOT, usb);
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, AckHandler ackHandler, ProUSB usb)
+	{
+		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n479815b0770f52e1134710f2(), ackHandler);
+		byte[] _eOT = PacketBuilder.bfi(FrameKind.AckHandler, config.__n00cbacaba23999aec2704115().__n479815b0770f52e1134710f2(), numArray);
+		return UsbSecureChannel.UserTransmit(_eOT, usb);
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, ChannelSource channelSource, ProUSB usb)
+	{
+		byte[] numArray1;
+		byte[] numArray;
+		byte num = config.__n00cbacaba23999aec2704115().__na09aed2a8f3690ca1d5e8602();
+		if (object.ReferenceEquals(config.__n00cbacaba23999aec2704115().__n72ad35f0b4ae3bb9de20ef60().ceu(), DeviceRegistry.GetConfigG()))
+		{
+			if (string.IsNullOrWhiteSpace(channelSource.__n962528183867ce3986111f99()))
+			{
+				num = 0;
+			}
+		}
+		numArray1 = Serializer.Serialize(num, channelSource);
+		numArray = PacketBuilder.bfi(FrameKind.Channel, num, numArray1);
+		if (UsbSecureChannel.UserTransmit(numArray, usb))
+		{
+			foreach (AnalogSourceItem analogItem in channelSource.dks())
+			{
+				numArray1 = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n62284d1f27ff49ca86d57822(), analogItem);
+				numArray = PacketBuilder.bfi(FrameKind.ChannelAnalogItem, config.__n00cbacaba23999aec2704115().__n62284d1f27ff49ca86d57822(), numArray1);
+				if (UsbSecureChannel.UserTransmit(numArray, usb))
+				{
+					continue;
+				}
+				return false;
+			}
+			foreach (Message2 message in channelSource.dku())
+			{
+				numArray1 = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n31293119ac847b26baa649d7(), message);
+				numArray = PacketBuilder.bfi(FrameKind.ChannelMessage, config.__n00cbacaba23999aec2704115().__n31293119ac847b26baa649d7(), numArray1);
+				if (UsbSecureChannel.UserTransmit(numArray, usb))
+				{
+					continue;
+				}
+				return false;
+			}
+			return true;
+		}
+		return false;
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, BufferBase bufferBase, ProUSB usb)
+	{
+		byte[] numArray;
+		byte[] _eOT;
+		foreach (DigitalSourceItem sourceItem in bufferBase.dlm())
+		{
+			numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n7128821c106f73daba74ecd1(), sourceItem);
+			_eOT = PacketBuilder.bfi(FrameKind.AnalogSource, config.__n00cbacaba23999aec2704115().__n7128821c106f73daba74ecd1(), numArray);
+			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
+			{
+				return false;
+			}
+		}
+		foreach (DigitalSourceItem sourceItem in bufferBase.dlo())
+		{
+			numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n9945979d813e3fc64bb0d3ea(), sourceItem);
+			_eOT = PacketBuilder.bfi(FrameKind.DigitalSource, config.__n00cbacaba23999aec2704115().__n9945979d813e3fc64bb0d3ea(), numArray);
+			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, Forwarder forwarder, ProUSB usb)
+	{
+		foreach (Bundle bundle in forwarder.dkl())
+		{
+			byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n0d5591fb0a6c1cc3d06aa702(), bundle);
+			byte[] _eOT = PacketBuilder.bfi(FrameKind.Forwarder, config.__n00cbacaba23999aec2704115().__n0d5591fb0a6c1cc3d06aa702(), numArray);
+			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, GroupCollection groups, ProUSB usb)
+	{
+		byte[] numArray;
+		byte[] _eOT;
+		foreach (Playlist playlist in groups)
+		{
+			numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n23e6a0b5bd72debedfbaa205(), playlist, config);
+			_eOT = PacketBuilder.bfi(FrameKind.Playlist, config.__n00cbacaba23999aec2704115().__n23e6a0b5bd72debedfbaa205(), numArray);
+			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
+			{
+				return false;
+			}
+		}
+		foreach (Playlist playlist in groups)
+		{
+			foreach (Item entry in playlist.GetEntries())
+			{
+				numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__nccfb8fffc5be293e8b2f31ed(), entry);
+				_eOT = PacketBuilder.bfi(FrameKind.PlaylistItem, config.__n00cbacaba23999aec2704115().__nccfb8fffc5be293e8b2f31ed(), numArray);
+				if (!UsbSecureChannel.UserTransmit(_eOT, usb))
+				{
+					return false;
+				}
+			}
+		}
+		return true;
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, Cache cache, ProUSB usb)
+	{
+		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n82ec1741334a5cc0f8f55f59(), cache);
+		byte[] _eOT = PacketBuilder.bfi(FrameKind.Cache, config.__n00cbacaba23999aec2704115().__n82ec1741334a5cc0f8f55f59(), numArray);
+		return UsbSecureChannel.UserTransmit(_eOT, usb);
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, LinkComponent linkComponent, ProUSB usb)
+	{
+		foreach (Team team in linkComponent.dmh())
+		{
+			byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n5721d6b4c5363ecf2606033b(), team);
+			byte[] _eOT = PacketBuilder.bfi(FrameKind.Team, config.__n00cbacaba23999aec2704115().__n5721d6b4c5363ecf2606033b(), numArray);
+			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, StatusFlags statusFlags, ProUSB usb)
+	{
+		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n7d353383bd371803665139e6(), statusFlags);
+		byte[] _eOT = PacketBuilder.bfi(FrameKind.StatusFlags, config.__n00cbacaba23999aec2704115().__n7d353383bd371803665139e6(), numArray);
+		return UsbSecureChannel.UserTransmit(_eOT, usb);
+	}
+
+	private static bool UserRequestCommand(DeviceConfig config, ScheduleCollection schedules, ProUSB usb)
+	{
+		foreach (Bundle2 bundle in schedules.dqq())
+		{
+			byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__nf74c89b1796b96557cb695e6(), bundle);
+			byte[] _eOT = PacketBuilder.bfi(FrameKind.Schedule, config.__n00cbacaba23999aec2704115().__nf74c89b1796b96557cb695e6(), numArray);
+			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+
+	private static bool UserTransmitName(string name, ProUSB usb)
+	{
+		try
+		{
+			byte[] numArray = Serializer.SerializeValue(name);
+			byte[] packet = PacketBuilder.bfi(FrameKind.Name, (byte)0, numArray);
+			packet = PacketBuilder.bfi(FrameMarkers.cec(), packet);
+			if (UsbSecureChannel.USB_SendCommand(usb, packet, true))
+			{
+				Thread.Sleep(500);
+				if (UsbSecureChannel.USB_wait(usb))
+				{
+					return true;
+				}
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	private static bool UserTransmit(byte[] buffer, ProUSB usb)
+	{
+		try
+		{
+			if (buffer != null)
+			{
+				byte[] packet = PacketBuilder.bfi(FrameMarkers.cec(), buffer);
+				if (UsbSecureChannel.USB_SendCommand(usb, packet, true) && UsbSecureChannel.USB_wait(usb))
+				{
+					return true;
+				}
+			}
+		}
+		catch
+		{
+		}
+		return false;
+	}
+
+	public static bool UploadConfiguration(Form form, DeviceConfig config, ErrorSink version, ProUSB usb)
+	{
+		StatusLog.cmo(StringResolver.GetString(534284530));
+		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		StatusLog.cmo(StringResolver.GetString(534284547));
+		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		StatusLog.cmo(StringResolver.GetString(534284626));
+		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ne2fdcb2743aaa57a5ea2e590(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__nefc2c0185924b4f649c3674f())
+		{
+			StatusLog.cmo(StringResolver.GetString(534284653));
+			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__nc0092e7a489ebc8739f2b1ea(), usb))
+			{
+				StatusLog.cmv();
+				return false;
+			}
+			StatusLog.cmu();
+		}
+		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__na3489bbb0b178c99fc4d0637() && UsbSecureChannel.IsVersionSupported(version))
+		{
+			StatusLog.cmo(StringResolver.GetString(534284728));
+			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n8558cc8f2cb8a02652e51936(), usb))
+			{
+				StatusLog.cmv();
+				return false;
+			}
+			StatusLog.cmu();
+		}
+		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__n31009329ffdf89fad9acdeb4())
+		{
+			StatusLog.cmo(StringResolver.GetString(534284739));
+			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n2e7c5f05eb732965989b60ac(), usb))
+			{
+				StatusLog.cmv();
+				return false;
+			}
+			StatusLog.cmu();
+		}
+		StatusLog.cmo(StringResolver.GetString(534284776));
+		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__nb5861a2f689803d2d6b24458(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		StatusLog.cmo(StringResolver.GetString(534285881));
+		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		StatusLog.cmo(StringResolver.GetString(534285938));
+		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n91dd27962ee10152189a17c8(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		StatusLog.cmo(StringResolver.GetString(534285959));
+		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__nc248d2561644145e7a7cbde3(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		StatusLog.cmo(StringResolver.GetString(534286038));
+		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n5d8d7572d67b5c35bc246762(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		StatusLog.cmo(StringResolver.GetString(534286077));
+		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__nb00946e8fbbe050215c68951(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__n6c425524e0df4ae241645147())
+		{
+			StatusLog.cmo(StringResolver.GetString(534286092));
+			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n10c055c9e719dd5cd564d229(), usb))
+			{
+				StatusLog.cmv();
+				return false;
+			}
+			StatusLog.cmu();
+		}
+		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__n9da1916ce5af43dc03c27827())
+		{
+			StatusLog.cmo(StringResolver.GetString(534286171));
+			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ndb14ba684d24af9f1d1bdb35(), usb))
+			{
+				StatusLog.cmv();
+				return false;
+			}
+			StatusLog.cmu();
+		}
+		StatusLog.cmo(StringResolver.GetString(534286186));
+		if (!UsbSecureChannel.UserTransmitName(config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14().__nbd67ea361a172992f9405bb0(), usb))
+		{
+			StatusLog.cmv();
+			return false;
+		}
+		StatusLog.cmu();
+		if (UsbSecureChannel.SendQueryFrame(usb))
+		{
+			StatusLog.cmr();
+			MessageDisplay.btt(form, StringTable.cel(5632));
+			return true;
+		}
+		return false;
+	}
+
+	internal static bool UploadFirmwareWithProgress(Form form, byte[] data, ProUSB usb, BackgroundWorker worker)
+	{
+		byte[] numArray = new byte[4];
+		byte[] numArray1 = ByteConverter.aox(data.Length);
+		numArray1.CopyTo(numArray, 0);
+		if (!UsbSecureChannel.USB_SendCommand(usb, numArray, true))
+		{
+			return false;
+		}
+		if (!UsbSecureChannel.USB_wait(usb))
+		{
+			return false;
+		}
+		int num = 0;
+		while (num < (int)data.Length)
+		{
+			int length = (int)data.Length - num;
+			if (length >= 256)
+			{
+				length = 256;
+			}
+			numArray = new byte[length + 2];
+			numArray1 = ByteConverter.aox((short)length);
+			numArray1.CopyTo(numArray, 0);
+			Array.Copy(data, num, numArray, 2, length);
+			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_wait(usb))
+			{
+				num = num + length;
+				worker.ReportProgress(num * 100 / (int)data.Length);
+			}
+			else
+			{
+				return false;
+			}
+		}
+		UsbSecureChannel.SendQueryFrame(usb);
+		MessageDisplay.btt(form, StringTable.cel(5632));
+		return true;
+	}
+
+	internal static bool IsVersionSupported(ErrorSink gVersion)
+	{
+		if (gVersion == null)
+		{
+			return false;
+		}
+		if (gVersion.ceu().cqh() == DeviceRegistry.GetConfigB().cqh())
+		{
+			if (gVersion.dpi() <= new System.Version(StringResolver.GetString(534286217)))
+			{
+				return false;
+			}
+		}
+		if (gVersion.ceu().cqh() == DeviceRegistry.GetConfigC().cqh())
+		{
+			if (gVersion.dpi() <= new System.Version(StringResolver.GetString(534286260)))
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+}
