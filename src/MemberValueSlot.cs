@@ -2,8 +2,7 @@ using System;
 using System.Reflection;
 
 /// <summary>
-/// Holds a value together with the FieldInfo it belongs to, plus the base-class state reached
-/// through pr.
+/// Holds a value together with the FieldInfo it belongs to, plus the base-class name.
 /// </summary>
 internal sealed class MemberValueSlot : IComponent
 {
@@ -31,9 +30,9 @@ internal sealed class MemberValueSlot : IComponent
 		field = value;
 	}
 
-	public override ValueKind Kind
+	public override ValueKind GetKind()
 	{
-		get { return ValueKind.MemberValue; }
+		return ValueKind.MemberValue;
 	}
 
 	/// <summary>
@@ -42,8 +41,8 @@ internal sealed class MemberValueSlot : IComponent
 	/// </summary>
 	public override ValueBase CopyFrom(ValueBase source)
 	{
-		pr(source.pr());
-		ValueKind kind = source.Kind;
+		SetName(source.GetName());
+		ValueKind kind = source.GetKind();
 		if (kind == ValueKind.MemberValue)
 		{
 			SetValue(((MemberValueSlot)source).GetValue());
@@ -65,7 +64,7 @@ internal sealed class MemberValueSlot : IComponent
 		MemberValueSlot copy = new MemberValueSlot();
 		copy.SetValue(slotValue);
 		copy.SetField(field);
-		copy.pr(pr());
+		copy.SetName(GetName());
 		return copy;
 	}
 }
