@@ -21,45 +21,44 @@ sealed partial class ComponentBuilder : DeviceConfig
         this.registry = new ComponentRegistry();
         if (initialize)
         {
-            this.initializer.Initialize();
+            this.initializer.Load();
             return;
         }
     }
 
     [SpecialName]
-    public override CatalogBase GetCatalog()
+    public override CatalogBase Catalog
     {
-        return this.capabilities;
+        get { return this.capabilities; }
     }
 
     [SpecialName]
-    public override RadioModelBase GetModel()
+    public override RadioModelBase Model
     {
-        return this.model;
+        get { return this.model; }
     }
 
     [SpecialName]
-    public override ComponentBase GetComponents()
+    public override ComponentBase Pipeline
     {
-        return this.initializer;
-    }
+        get { return this.initializer; }
 
     /// <summary>
-    /// The as-cast gives null for any other ComponentBase subtype, and GetComponents then returns
+    /// The as-cast gives null for any other ComponentBase subtype, and Pipeline then returns
     /// null.
     /// </summary>
-    [SpecialName]
-    public override void SetComponents(ComponentBase components)
+        set
     {
-        ComponentInitializer componentInitializer = components as ComponentInitializer;
+        ComponentInitializer componentInitializer = value as ComponentInitializer;
         
         this.initializer = componentInitializer;
     }
+    }
 
     [SpecialName]
-    public override IRegistry GetRegistry()
+    public override IRegistry Registry
     {
-        return this.registry;
+        get { return this.registry; }
     }
 
     sealed partial class ComponentInitializer : ComponentBase
@@ -69,33 +68,33 @@ sealed partial class ComponentBuilder : DeviceConfig
         CommandSpec commandSpec;
         /// <summary>
         /// The config is registered first, and every later step reads table positions and sizes
-        /// from config.GetModel(). TableLayout and CommandSpec are kept in fields rather than
+        /// from config.Model. TableLayout and CommandSpec are kept in fields rather than
         /// registered.
         /// </summary>
         public ComponentInitializer(DeviceConfig config, HostOptions options)
         {
-            this.Register(config);
-            this.Register(new ErrorSink(DeviceRegistry.GetConfigF()));
-            this.GetHost().SetOptions(options);
-            this.Register(new DeviceMarker());
-            this.tableLayout = new TableLayout(config.GetModel().QueryValue01(), config.GetModel().QueryValue02());
-            this.Register(new Binding(config.GetModel().QueryValue03(), config.GetModel().QueryValue04()));
-            this.Register(new AlarmSettings());
-            this.Register(new ChannelSource(StringTable.GetString(1317), config.GetModel().QueryValue05(), config.GetModel().QueryValue06()));
-            this.commandSpec = new CommandSpec(StringTable.GetString(1287), config.GetModel().QueryValue07(), config.GetModel().QueryValue08());
-            this.Register(new Forwarder(StringTable.GetString(1289), config.GetModel().QueryValue09(), config.GetModel().QueryValue10()));
-            this.Register(new GroupCollection(this.GetOwner(), StringTable.GetString(1291), StringTable.GetString(1292)));
-            this.Register(new Cache());
-            this.Register(new LinkComponent(StringTable.GetString(1294), config.GetModel().QueryValue14(), config.GetModel().QueryValue15()));
-            this.Register(new Bridge(this));
+            this.Add(config);
+            this.Add(new ErrorSink(DeviceRegistry.GetConfigF()));
+            this.GetHost().Configure(options);
+            this.Add(new DeviceMarker());
+            this.tableLayout = new TableLayout(config.Model.QueryValue01(), config.Model.QueryValue02());
+            this.Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
+            this.Add(new AlarmSettings());
+            this.Add(new ChannelSource(StringTable.GetString(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
+            this.commandSpec = new CommandSpec(StringTable.GetString(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
+            this.Add(new Forwarder(StringTable.GetString(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
+            this.Add(new GroupCollection(this.GetRoot(), StringTable.GetString(1291), StringTable.GetString(1292)));
+            this.Add(new Cache());
+            this.Add(new LinkComponent(StringTable.GetString(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
+            this.Add(new Bridge(this));
         }
         sealed class CommandSpec : BufferBase
         {
             public CommandSpec(string name, int start, int length)
             {
-                this.SetName(name);
-                this.SetAddress(start);
-                this.SetSize(length);
+                this.Add(name);
+                this.Add(start);
+                this.AddLength(length);
             }
         }
         /// <summary>
@@ -106,50 +105,50 @@ sealed partial class ComponentBuilder : DeviceConfig
         {
             public TableLayout(int rowCount, int detailRowCount)
             {
-                this.SetMaxEntries(1000);
-                this.SetHeader(new Cell());
-                this.GetHeader().SetPrimary(18);
-                this.GetHeader().SetSecondary(19);
+                this.Capacity = 1000;
+                this.Header = new Cell();
+                this.Header.SetStart(18);
+                this.Header.SetEnd(19);
                 // Every slot gets its own Cell before the fixed cells are set, so no row is left
                 // null. Rows past index 4 keep default Cell values.
-                this.SetRows(new Cell[rowCount]);
+                this.Cells = new Cell[rowCount];
                 int rowIndex;
                 for (rowIndex = 0; rowIndex < rowCount; rowIndex++)
                 {
-                    this.GetRows()[rowIndex] = new Cell();
+                    this.Cells[rowIndex] = new Cell();
                 }
 
-                this.GetRows()[0].SetPrimary(16);
-                this.GetRows()[0].SetSecondary(37);
-                this.GetRows()[1].SetPrimary(25);
-                this.GetRows()[1].SetSecondary(22);
-                this.GetRows()[2].SetPrimary(39);
-                this.GetRows()[2].SetSecondary(41);
-                this.GetRows()[3].SetSecondary(32);
-                this.GetRows()[4].SetSecondary(33);
-                this.SetDetailHeader(new Cell());
-                this.GetHeader().SetPrimary(18);
-                this.GetHeader().SetSecondary(19);
-                this.SetDetailRows(new Cell[detailRowCount]);
+                this.Cells[0].SetStart(16);
+                this.Cells[0].SetEnd(37);
+                this.Cells[1].SetStart(25);
+                this.Cells[1].SetEnd(22);
+                this.Cells[2].SetStart(39);
+                this.Cells[2].SetEnd(41);
+                this.Cells[3].SetEnd(32);
+                this.Cells[4].SetEnd(33);
+                this.SubHeader = new Cell();
+                this.Header.SetStart(18);
+                this.Header.SetEnd(19);
+                this.SubCells = new Cell[detailRowCount];
                 int detailIndex;
                 for (detailIndex = 0; detailIndex < detailRowCount; detailIndex++)
                 {
-                    this.GetDetailRows()[detailIndex] = new Cell();
+                    this.SubCells[detailIndex] = new Cell();
                 }
 
-                this.GetDetailRows()[0].SetPrimary(21);
-                this.GetDetailRows()[0].SetSecondary(23);
-                this.GetDetailRows()[1].SetPrimary(25);
-                this.GetDetailRows()[1].SetSecondary(20);
-                this.GetDetailRows()[2].SetPrimary(39);
-                this.GetDetailRows()[2].SetSecondary(41);
+                this.SubCells[0].SetStart(21);
+                this.SubCells[0].SetEnd(23);
+                this.SubCells[1].SetStart(25);
+                this.SubCells[1].SetEnd(20);
+                this.SubCells[2].SetStart(39);
+                this.SubCells[2].SetEnd(41);
                 // The table always has exactly 6 one-touch call slots, and each is filled so none
                 // is null.
-                this.SetOneTouchCalls(new OneTouchCall[6]);
+                this.OneTouchCalls = new OneTouchCall[6];
                 int callIndex;
-                for (callIndex = 0; callIndex < this.GetOneTouchCalls().Length; callIndex++)
+                for (callIndex = 0; callIndex < this.OneTouchCalls.Length; callIndex++)
                 {
-                    this.GetOneTouchCalls()[callIndex] = new OneTouchCall();
+                    this.OneTouchCalls[callIndex] = new OneTouchCall();
                 }
 
             }
@@ -189,151 +188,151 @@ sealed partial class ComponentBuilder : DeviceConfig
         sealed class PermissiveRules : CapabilityBase
         {
             [SpecialName]
-            public override bool PermitOperation01()
+            public override bool PermitsLimit01()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation02()
+            public override bool PermitsLimit02()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation03()
+            public override bool PermitsLimit03()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation04()
+            public override bool PermitsLimit04()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation05()
+            public override bool PermitsLimit05()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation06()
+            public override bool PermitsLimit06()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation07()
+            public override bool PermitsLimit07()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation08()
+            public override bool PermitsLimit08()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation09()
+            public override bool PermitsLimit09()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation10()
+            public override bool PermitsLimit10()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation11()
+            public override bool PermitsLimit11()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation12()
+            public override bool PermitsLimit12()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation13()
+            public override bool PermitsLimit13()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation14()
+            public override bool PermitsLimit14()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation15()
+            public override bool PermitsLimit15()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation16()
+            public override bool PermitsLimit16()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation17()
+            public override bool PermitsLimit17()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation18()
+            public override bool PermitsLimit18()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation19()
+            public override bool PermitsLimit19()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation20()
+            public override bool PermitsLimit20()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation21()
+            public override bool PermitsLimit21()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation22()
+            public override bool PermitsLimit22()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation23()
+            public override bool PermitsLimit23()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation24()
+            public override bool PermitsLimit24()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitOperation25()
+            public override bool PermitsLimit25()
             {
                 return true;
             }
@@ -343,7 +342,7 @@ sealed partial class ComponentBuilder : DeviceConfig
         sealed class OpenAccessRule : FeatureSetBase
         {
             [SpecialName]
-            public override bool IsAllowedAccess()
+            public override bool AllowsPolicy01()
             {
                 return true;
             }
@@ -353,52 +352,52 @@ sealed partial class ComponentBuilder : DeviceConfig
         sealed class FullPermission : BoolCapability
         {
             [SpecialName]
-            public override bool PermitRead()
+            public override bool SetsFlag01()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitWrite()
+            public override bool SetsFlag02()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitExecute()
+            public override bool SetsFlag03()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitDelete()
+            public override bool SetsFlag04()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitCreate()
+            public override bool SetsFlag05()
             {
                 return true;
             }
 
             /// <summary>
-            /// This follows PermitCreate, so it changes only if PermitCreate does.
+            /// This follows SetsFlag05, so it changes only if SetsFlag05 does.
             /// </summary>
             [SpecialName]
-            public override bool ForwardPermit()
+            public override bool ReadsBaseFlag()
             {
-                return this.PermitCreate();
+                return this.SetsFlag05();
             }
 
             [SpecialName]
-            public override bool PermitList()
+            public override bool SetsFlag06()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool PermitAdmin()
+            public override bool SetsFlag07()
             {
                 return true;
             }
@@ -408,25 +407,25 @@ sealed partial class ComponentBuilder : DeviceConfig
         sealed class BypassVerdict : AlwaysTrueRuleBase
         {
             [SpecialName]
-            public override bool Accept01()
+            public override bool PermitsOption01()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool Accept02()
+            public override bool PermitsOption02()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool Accept03()
+            public override bool PermitsOption03()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool Accept04()
+            public override bool PermitsOption04()
             {
                 return true;
             }
@@ -448,13 +447,13 @@ sealed partial class ComponentBuilder : DeviceConfig
         sealed class EnabledFlags : Comparer
         {
             [SpecialName]
-            public override bool IsFlagEnabled01()
+            public override bool ExtendsFlag01()
             {
                 return true;
             }
 
             [SpecialName]
-            public override bool IsFlagEnabled02()
+            public override bool ExtendsFlag02()
             {
                 return true;
             }
@@ -463,4 +462,82 @@ sealed partial class ComponentBuilder : DeviceConfig
 
     }
 
+}
+
+sealed partial class ComponentBuilder
+{
+    /// <summary>This model's memory layout.</summary>
+    sealed class DeviceModel : RadioModelBase
+    {
+        public override int QueryValue01() { return 5; }
+        public override int QueryValue02() { return 3; }
+        public override int QueryValue03() { return 16; }
+        public override int QueryValue04() { return 16; }
+        public override int QueryValue05() { return 4096; }
+        public override int QueryValue06() { return 1024; }
+        public override int QueryValue07() { return 5120; }
+        public override int QueryValue08() { return 1024; }
+        public override int QueryValue09() { return 6144; }
+        public override int QueryValue10() { return 512; }
+        public override int QueryValue11() { return 16; }
+        public override int QueryValue12() { return 32; }
+        public override int QueryValue13() { return 4; }
+        public override int QueryValue14() { return 64; }
+        public override int QueryValue15() { return 16; }
+    }
+
+    sealed class ComponentRegistry : IRegistry
+    {
+        public ComponentRegistry() : base(2)
+        {
+        }
+    }
+
+    sealed partial class ComponentInitializer
+    {
+        public override TableBase Table => this.tableLayout;
+
+        public override BufferBase DigitalSources => this.commandSpec;
+
+        sealed class DeviceMarker : ComponentMarker
+        {
+        }
+    }
+
+    sealed partial class CapabilitySet
+    {
+        public override CapabilityBase AlarmRules => permissiveRules;
+
+        public override FeatureSetBase BridgeRules => openAccessRule;
+
+        public override DefaultTimer AckTimer => timer;
+
+        public override AnalogFeatureSet AnalogFeatures => keyRules;
+
+        public override DigitalFeatureSet DigitalFeatures => commonRules;
+
+        sealed class GeneralRules : Token
+        {
+        }
+
+        sealed class ListRules : FlagRuleBase
+        {
+        }
+
+        sealed class EditRules : Condition
+        {
+        }
+
+        sealed class BasicRules : FeatureFlags
+        {
+        }
+
+        sealed class KeyRules : AnalogFeatureSet
+        {
+        }
+
+        sealed class CommonRules : DigitalFeatureSet
+        {
+        }
+    }
 }

@@ -2,18 +2,18 @@ internal sealed partial class PipelineHost : DeviceConfig
 {
     private StateRegistry stateRegistry;
     private RadioModel model;
-    private Pipeline pipeline;
+    private HostPipeline pipeline;
     private IRegistry registry;
 
     public PipelineHost(HostOptions options, bool initialize)
     {
         this.stateRegistry = new StateRegistry();
         this.model = new RadioModel();
-        this.pipeline = new Pipeline(this, options);
+        this.pipeline = new HostPipeline(this, options);
         this.registry = new IRegistry();
         if (initialize)
         {
-            this.pipeline.Initialize();
+            this.pipeline.Load();
         }
     }
 
@@ -27,10 +27,10 @@ internal sealed partial class PipelineHost : DeviceConfig
         get { return this.model; }
     }
 
-    public override ComponentBase Component
+    public override ComponentBase Pipeline
     {
         get { return this.pipeline; }
-        set { this.pipeline = value as Pipeline; }
+        set { this.pipeline = value as HostPipeline; }
     }
 
     public override IRegistry Registry
@@ -38,27 +38,27 @@ internal sealed partial class PipelineHost : DeviceConfig
         get { return this.registry; }
     }
 
-    private sealed partial class Pipeline : ComponentBase
+    private sealed partial class HostPipeline : ComponentBase
     {
         private PipelineMarker marker;
         private TableSet tables;
         private BufferDescriptor buffer;
 
-        public Pipeline(DeviceConfig config, HostOptions options)
+        public HostPipeline(DeviceConfig config, HostOptions options)
         {
-            this.Attach(config);
-            this.Attach(new ErrorSink(DeviceRegistry.GetConfigA()));
-            this.Diagnostics.Configure(options);
-            this.Attach((ComponentMarker)new PipelineMarker());
+            this.Add(config);
+            this.Add(new ErrorSink(DeviceRegistry.GetConfigA()));
+            this.GetHost().Configure(options);
+            this.Add((ComponentMarker)new PipelineMarker());
             this.tables = new TableSet(config.Model.QueryValue01(), config.Model.QueryValue02());
-            this.Attach(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
-            this.Attach(new AlarmSettings());
-            this.Attach(new ChannelSource(StringTable.Get(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
+            this.Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
+            this.Add(new AlarmSettings());
+            this.Add(new ChannelSource(StringTable.Get(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
             this.buffer = new BufferDescriptor(StringTable.Get(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
-            this.Attach(new Forwarder(StringTable.Get(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
-            this.Attach(new GroupCollection(this.GetContext(), StringTable.Get(1291), StringTable.Get(1292)));
-            this.Attach(new Cache());
-            this.Attach(new LinkComponent(StringTable.Get(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
+            this.Add(new Forwarder(StringTable.Get(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
+            this.Add(new GroupCollection(this.GetRoot(), StringTable.Get(1291), StringTable.Get(1292)));
+            this.Add(new Cache());
+            this.Add(new LinkComponent(StringTable.Get(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
         }
 
         internal sealed class BufferDescriptor : BufferBase
@@ -67,7 +67,7 @@ internal sealed partial class PipelineHost : DeviceConfig
             {
                 this.Add(name);
                 this.Add(value);
-                this.SetSize(size);
+                this.AddLength(size);
             }
         }
 
@@ -77,37 +77,37 @@ internal sealed partial class PipelineHost : DeviceConfig
             {
                 this.Capacity = 1000;
 
-                this.RowHeader = new Cell();
-                this.RowHeader.Cpg(18);
-                this.RowHeader.Cph(19);
-                this.Rows = new Cell[rowCount];
+                this.Header = new Cell();
+                this.Header.SetStart(18);
+                this.Header.SetEnd(19);
+                this.Cells = new Cell[rowCount];
                 for (int i = 0; i < rowCount; i++)
                 {
-                    this.Rows[i] = new Cell();
+                    this.Cells[i] = new Cell();
                 }
-                this.Rows[0].Cpg(25);
-                this.Rows[0].Cph(0);
-                this.Rows[1].Cpg(41);
-                this.Rows[1].Cph(0);
-                this.Rows[2].Cpg(17);
-                this.Rows[2].Cph(0);
-                this.Rows[3].Cph(0);
-                this.Rows[4].Cph(0);
+                this.Cells[0].SetStart(25);
+                this.Cells[0].SetEnd(0);
+                this.Cells[1].SetStart(41);
+                this.Cells[1].SetEnd(0);
+                this.Cells[2].SetStart(17);
+                this.Cells[2].SetEnd(0);
+                this.Cells[3].SetEnd(0);
+                this.Cells[4].SetEnd(0);
 
-                this.ColumnHeader = new Cell();
-                this.ColumnHeader.Cpg(18);
-                this.ColumnHeader.Cph(19);
-                this.Columns = new Cell[columnCount];
+                this.SubHeader = new Cell();
+                this.SubHeader.SetStart(18);
+                this.SubHeader.SetEnd(19);
+                this.SubCells = new Cell[columnCount];
                 for (int i = 0; i < columnCount; i++)
                 {
-                    this.Columns[i] = new Cell();
+                    this.SubCells[i] = new Cell();
                 }
-                this.Columns[0].Cpg(0);
-                this.Columns[0].Cph(0);
-                this.Columns[1].Cpg(25);
-                this.Columns[1].Cph(0);
-                this.Columns[2].Cpg(39);
-                this.Columns[2].Cph(41);
+                this.SubCells[0].SetStart(0);
+                this.SubCells[0].SetEnd(0);
+                this.SubCells[1].SetStart(25);
+                this.SubCells[1].SetEnd(0);
+                this.SubCells[2].SetStart(39);
+                this.SubCells[2].SetEnd(41);
 
                 this.OneTouchCalls = new OneTouchCall[6];
                 for (int i = 0; i < this.OneTouchCalls.Length; i++)
@@ -142,80 +142,80 @@ internal sealed partial class PipelineHost : DeviceConfig
 
         internal sealed class Capabilities : BoolCapability
         {
-            public override bool CanRead
+            public override bool SetsFlag01()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool CanWrite
+            public override bool SetsFlag02()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool CanSeek
+            public override bool SetsFlag03()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool CanTimeout
+            public override bool SetsFlag04()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool IsEnabled
+            public override bool SetsFlag05()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool IsEnabledCopy
+            public override bool ReadsBaseFlag()
             {
-                get { return this.IsEnabled; }
+                return this.SetsFlag05();
             }
 
-            public override bool CanSort
+            public override bool SetsFlag06()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool CanFilter
+            public override bool SetsFlag07()
             {
-                get { return true; }
+                return true;
             }
         }
 
         internal sealed class Flags : Comparer
         {
-            public override bool IsFlagged
+            public override bool ExtendsFlag01()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool IsHidden
+            public override bool ExtendsFlag02()
             {
-                get { return true; }
+                return true;
             }
         }
 
         internal sealed class Options : AlwaysTrueRuleBase
         {
-            public override bool AllowNull
+            public override bool PermitsOption01()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool AllowEmpty
+            public override bool PermitsOption02()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool AllowReset
+            public override bool PermitsOption03()
             {
-                get { return true; }
+                return true;
             }
 
-            public override bool AllowCancel
+            public override bool PermitsOption04()
             {
-                get { return true; }
+                return true;
             }
         }
 
@@ -226,6 +226,77 @@ internal sealed partial class PipelineHost : DeviceConfig
             public Defaults()
             {
             }
+        }
+    }
+}
+
+internal sealed partial class PipelineHost
+{
+    /// <summary>This model's memory layout.</summary>
+    private sealed class RadioModel : RadioModelBase
+    {
+        public override int QueryValue01() { return 5; }
+        public override int QueryValue02() { return 3; }
+        public override int QueryValue03() { return 16; }
+        public override int QueryValue04() { return 12; }
+        public override int QueryValue05() { return 2048; }
+        public override int QueryValue06() { return 1024; }
+        public override int QueryValue07() { return 3072; }
+        public override int QueryValue08() { return 512; }
+        public override int QueryValue09() { return 3584; }
+        public override int QueryValue10() { return 512; }
+        public override int QueryValue11() { return 16; }
+        public override int QueryValue12() { return 16; }
+        public override int QueryValue13() { return 4; }
+        public override int QueryValue14() { return 32; }
+        public override int QueryValue15() { return 16; }
+    }
+
+    private sealed partial class HostPipeline
+    {
+        public override TableBase Table => this.tables;
+
+        public override BufferBase DigitalSources => this.buffer;
+
+        private sealed class PipelineMarker : ComponentMarker
+        {
+        }
+    }
+
+    private sealed partial class StateRegistry
+    {
+        public override CapabilityBase AlarmRules => capability;
+
+        public override FeatureSetBase BridgeRules => featureSet;
+
+        public override DefaultTimer AckTimer => timer;
+
+        public override AnalogFeatureSet AnalogFeatures => ranges;
+
+        public override DigitalFeatureSet DigitalFeatures => handlers;
+
+        internal sealed class Limits : Token
+        {
+        }
+
+        internal sealed class Rules : FlagRuleBase
+        {
+        }
+
+        internal sealed class Formats : Condition
+        {
+        }
+
+        internal sealed class Features : FeatureFlags
+        {
+        }
+
+        internal sealed class Ranges : AnalogFeatureSet
+        {
+        }
+
+        internal sealed class Handlers : DigitalFeatureSet
+        {
         }
     }
 }

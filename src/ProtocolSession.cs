@@ -550,3 +550,81 @@ internal sealed partial class ProtocolSession : DeviceConfig {
         }
     }
 }
+
+internal sealed partial class ProtocolSession {
+    /// <summary>This model's memory layout.</summary>
+    private sealed class SessionState : RadioModelBase
+    {
+        public override int QueryValue01() { return 5; }
+        public override int QueryValue02() { return 3; }
+        public override int QueryValue03() { return 32; }
+        public override int QueryValue04() { return 16; }
+        public override int QueryValue05() { return 4096; }
+        public override int QueryValue06() { return 2048; }
+        public override int QueryValue07() { return 6144; }
+        public override int QueryValue08() { return 1024; }
+        public override int QueryValue09() { return 7168; }
+        public override int QueryValue10() { return 1024; }
+        public override int QueryValue11() { return 16; }
+        public override int QueryValue12() { return 64; }
+        public override int QueryValue13() { return 8; }
+        public override int QueryValue14() { return 128; }
+        public override int QueryValue15() { return 32; }
+        public override int QueryOffset() { return 8192; }
+        public override int QueryLimit() { return 1024; }
+    }
+
+    private sealed class SessionRegistry : IRegistry {
+        public SessionRegistry() : base(3) {
+        }
+    }
+
+    private sealed partial class ProtocolPipeline {
+        public override TableBase Table => this.layout;
+
+        public override BufferBase DigitalSources => this.values;
+
+        internal sealed class HeaderBlock : ComponentMarker {
+        }
+    }
+
+    private sealed partial class HandlerCatalog {
+        public override CapabilityBase AlarmRules => limits;
+
+        public override FeatureSetBase BridgeRules => policy;
+
+        public override DefaultTimer AckTimer => recordFlags;
+
+        public override LimitBase StatusLimits => allLimits;
+
+        public override DefaultFlagBase ScheduleDefaults => defaultFlags;
+
+        public override AnalogFeatureSet AnalogFeatures => nullFlags;
+
+        public override DigitalFeatureSet DigitalFeatures => childFlags;
+
+        internal sealed class PageLimitSet : Token {
+        }
+
+        internal sealed class NameTableSet : Condition {
+        }
+
+        internal sealed class ExtraFlagSet : FeatureFlags {
+        }
+
+        internal sealed class NullFlagSet : AnalogFeatureSet {
+        }
+
+        internal sealed class ChildFlagSet : DigitalFeatureSet {
+        }
+
+        /// <summary>
+        /// This model has the acknowledgement handler.
+        /// </summary>
+        internal sealed class RecordFlagSet : DefaultTimer {
+            public override bool IsEnabled() {
+                return true;
+            }
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+
+namespace BFDX.BFPDH200.BaseClass.Datas
+{
+	/// <summary>What a one-touch call calls.</summary>
+	public enum OneTouchCallTypes
+	{
+		GroupCall,
+		PrivateCall,
+		AllCall
+	}
+}
+
+/// <summary>An item of a list, shown by its name and chosen by its id.</summary>
+public abstract class ListItem
+{
+	public int ID { get; set; }
+
+	public string Name { get; set; }
+}
+
+/// <summary>A channel.</summary>
+public sealed class Item
+{
+	public static int GetDefaultId()
+	{
+		return 0;
+	}
+
+	public Item Clone()
+	{
+		return (Item)MemberwiseClone();
+	}
+}
+
+/// <summary>The channels of one zone.</summary>
+public sealed class EntryList : List<Item>
+{
+	private readonly Playlist owner;
+
+	public EntryList(Playlist owner)
+	{
+		this.owner = owner;
+	}
+}
+
+public sealed class PolarityItem : ListItem
+{
+	private static readonly PolarityItem normal = new PolarityItem { ID = 0 };
+
+	private static readonly PolarityItem inverted = new PolarityItem { ID = 1 };
+
+	public static PolarityItem GetDefault()
+	{
+		return normal;
+	}
+
+	public static PolarityItem GetAlternate()
+	{
+		return inverted;
+	}
+}
+
+public sealed class DigitalSourceItem : ListItem
+{
+	/// <summary>The first slot.</summary>
+	public static int GetDefaultValue()
+	{
+		return 1;
+	}
+}
+
+public sealed class AnalogSourceItem : ListItem
+{
+}
+
+public sealed class Message2 : ListItem
+{
+}
+
+public sealed class Bundle : ListItem
+{
+}
+
+public sealed class Bundle2 : ListItem
+{
+}
