@@ -7,3 +7,8 @@ public class DigitalFeatureSet : FeatureFlags
 public class AnalogFeatureSet : FeatureFlags
 {
 }
+
+/// <summary>A command of the form, as the file bridge names it.</summary>
+public sealed class CommandItem
+{
+}

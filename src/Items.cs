@@ -19,9 +19,19 @@ public abstract class ListItem
 	public string Name { get; set; }
 }
 
+/// <summary>Whether a channel or an item is analog or digital.</summary>
+public enum SignalTypes
+{
+	Analog,
+	Digital
+}
+
 /// <summary>A channel.</summary>
 public sealed class Item
 {
+	/// <summary>The zone that holds the channel; set when an entry list takes it.</summary>
+	internal Playlist Zone { get; set; }
+
 	public static int GetDefaultId()
 	{
 		return 0;
@@ -41,6 +51,12 @@ public sealed class EntryList : List<Item>
 	public EntryList(Playlist owner)
 	{
 		this.owner = owner;
+	}
+
+	public new void Add(Item item)
+	{
+		item.Zone = owner;
+		base.Add(item);
 	}
 }
 

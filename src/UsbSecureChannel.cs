@@ -449,7 +449,7 @@ internal static class UsbSecureChannel
 		byte[] numArray2 = new byte[2];
 		numArray2[0] = 2;
 		numArray = numArray2;
-		numArray = PacketBuilder.bfi(FrameMarkers.ceb(), numArray);
+		numArray = PacketBuilder.Build(FrameMarkers.ceb(), numArray);
 		if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_SendCommand(usb, true, out numArray1))
 		{
 			byte[] numArray3 = new byte[16];
@@ -474,7 +474,7 @@ internal static class UsbSecureChannel
 			byte[] numArray2 = new byte[2];
 			numArray2[0] = 1;
 			numArray = numArray2;
-			numArray = PacketBuilder.bfi(FrameMarkers.ceb(), numArray);
+			numArray = PacketBuilder.Build(FrameMarkers.ceb(), numArray);
 			StatusLog.cmo(StringResolver.GetString(534284935));
 			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_SendCommand(usb, true, out numArray1))
 			{
@@ -511,7 +511,7 @@ internal static class UsbSecureChannel
 			if (numArray.Length == 1 && numArray[0] == FrameMarkers.cea())
 			{
 				StatusLog.cmr();
-				if (config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14(component))
+				if (config.Pipeline.TakeOver(component))
 				{
 					MessageDisplay.btt(form, StringTable.cel(5634));
 					return true;
@@ -539,7 +539,7 @@ internal static class UsbSecureChannel
 	{
 		try
 		{
-			byte[] numArray = PacketBuilder.bfi(FrameMarkers.ceb());
+			byte[] numArray = PacketBuilder.Build(FrameMarkers.ceb());
 			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true))
 			{
 				return true;
@@ -582,7 +582,7 @@ internal static class UsbSecureChannel
 			StatusLog.cmq(StringResolver.GetString(534284986));
 			return false;
 		}
-		IRegistry registry = component.__na7a4ee5dfa09fb4551ea561c().__n00cbacaba23999aec2704115();
+		IRegistry registry = component.GetRoot().Registry;
 		FrameKind kind = (FrameKind)receiveData[4];
 		byte item = receiveData[5];
 		int num2 = (num - 4) / num1;
@@ -601,139 +601,139 @@ internal static class UsbSecureChannel
 					{
 						str = string.Empty;
 					}
-					component.__n72ad35f0b4ae3bb9de20ef60().ceu(str);
+					component.GetHost().ceu(str);
 					return true;
 				}
 				case FrameKind.Marker:
-					if (EnvelopeSender.bfs(registry.__n53653c9aacdb54a35a8b6048(), numArray, component.__ndd91d2dfc4f86bf926811b14()))
+					if (EnvelopeSender.bfs(registry.Version, numArray, component.Marker))
 					{
 						return true;
 					}
 					StatusLog.cmq(StringResolver.GetString(534285021));
 					return false;
 				case FrameKind.Table:
-					if (EnvelopeSender.bfs(registry.__n104bd6a956c2086589df8b88(), numArray, component.__ndd91d2dfc4f86bf926811b14()))
+					if (EnvelopeSender.bfs(registry.Version, numArray, component.Table))
 					{
 						return true;
 					}
 					StatusLog.cmq(StringResolver.GetString(534285050));
 					return false;
 				case FrameKind.Binding:
-					if (!EnvelopeSender.bfs(registry.__n23a3a4a513c357d5df53688a(), numArray, component.__ne2fdcb2743aaa57a5ea2e590()))
+					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Bindings))
 					{
 						StatusLog.cmq(StringResolver.GetString(534285075));
 						return false;
 					}
 					break;
 				case FrameKind.Alarm:
-					if (EnvelopeSender.bfs(registry.__n02fbaba7895ee5835b8dd540(), numArray, component.__nc0092e7a489ebc8739f2b1ea()))
+					if (EnvelopeSender.bfs(registry.Version, numArray, component.Alarms))
 					{
 						return true;
 					}
 					StatusLog.cmq(StringResolver.GetString(534285060));
 					return false;
 				case FrameKind.Bridge:
-					if (EnvelopeSender.bfs(registry.__nbc5a36512cada00d28762754(), numArray, component.__n8558cc8f2cb8a02652e51936()))
+					if (EnvelopeSender.bfs(registry.Version, numArray, component.Bridge))
 					{
 						return true;
 					}
 					StatusLog.cmq(StringResolver.GetString(534285117));
 					return false;
 				case FrameKind.AckHandler:
-					if (EnvelopeSender.bfs(registry.__n479815b0770f52e1134710f2(), numArray, component.__n2e7c5f05eb732965989b60ac()))
+					if (EnvelopeSender.bfs(registry.Version, numArray, component.AckHandler))
 					{
 						return true;
 					}
 					StatusLog.cmq(StringResolver.GetString(534285146));
 					return false;
 				case FrameKind.Channel:
-					if (object.ReferenceEquals(component.__n72ad35f0b4ae3bb9de20ef60().ceu(), DeviceRegistry.GetConfigG()))
+					if (object.ReferenceEquals(component.GetHost().ceu(), DeviceRegistry.GetConfigG()))
 					{
-						if (EnvelopeSender.bfs(item, numArray, component.__nb5861a2f689803d2d6b24458()))
+						if (EnvelopeSender.bfs(item, numArray, component.Catalog))
 						{
 							return true;
 						}
 						StatusLog.cmq(StringResolver.GetString(534285169));
 						return false;
 					}
-					if (EnvelopeSender.bfs(registry.__na09aed2a8f3690ca1d5e8602(), numArray, component.__nb5861a2f689803d2d6b24458()))
+					if (EnvelopeSender.bfs(registry.Version, numArray, component.Catalog))
 					{
 						return true;
 					}
 					StatusLog.cmq(StringResolver.GetString(534285186));
 					return false;
 				case FrameKind.ChannelAnalogItem:
-					if (!EnvelopeSender.bft(registry.__n62284d1f27ff49ca86d57822(), numArray, component.__nb5861a2f689803d2d6b24458()))
+					if (!EnvelopeSender.bft(registry.Version, numArray, component.Catalog))
 					{
 						StatusLog.cmq(StringResolver.GetString(534285247));
 						return false;
 					}
 					break;
 				case FrameKind.ChannelMessage:
-					if (!EnvelopeSender.bfu(registry.__n31293119ac847b26baa649d7(), numArray, component.__nb5861a2f689803d2d6b24458()))
+					if (!EnvelopeSender.bfu(registry.Version, numArray, component.Catalog))
 					{
 						StatusLog.cmq(StringResolver.GetString(534285270));
 						return false;
 					}
 					break;
 				case FrameKind.AnalogSource:
-					if (!EnvelopeSender.bfs(registry.__n7128821c106f73daba74ecd1(), numArray, SignalTypes.Analog, component.__ndd91d2dfc4f86bf926811b14()))
+					if (!EnvelopeSender.bfs(registry.Version, numArray, SignalTypes.Analog, component.DigitalSources))
 					{
 						StatusLog.cmq(StringResolver.GetString(534285299));
 						return false;
 					}
 					break;
 				case FrameKind.DigitalSource:
-					if (!EnvelopeSender.bfs(registry.__n9945979d813e3fc64bb0d3ea(), numArray, SignalTypes.Digital, component.__ndd91d2dfc4f86bf926811b14()))
+					if (!EnvelopeSender.bfs(registry.Version, numArray, SignalTypes.Digital, component.DigitalSources))
 					{
 						StatusLog.cmq(StringResolver.GetString(534285294));
 						return false;
 					}
 					break;
 				case FrameKind.Forwarder:
-					if (!EnvelopeSender.bfs(registry.__n0d5591fb0a6c1cc3d06aa702(), numArray, component.__n91dd27962ee10152189a17c8()))
+					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Bundles))
 					{
 						StatusLog.cmq(StringResolver.GetString(534284293));
 						return false;
 					}
 					break;
 				case FrameKind.Playlist:
-					if (!EnvelopeSender.bfs(registry.__n23e6a0b5bd72debedfbaa205(), numArray, component.__nc248d2561644145e7a7cbde3()))
+					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Groups))
 					{
 						StatusLog.cmq(StringResolver.GetString(534284348));
 						return false;
 					}
 					break;
 				case FrameKind.PlaylistItem:
-					if (!EnvelopeSender.bft(registry.__nccfb8fffc5be293e8b2f31ed(), numArray, component.__nc248d2561644145e7a7cbde3()))
+					if (!EnvelopeSender.bft(registry.Version, numArray, component.Groups))
 					{
 						StatusLog.cmq(StringResolver.GetString(534284369));
 						return false;
 					}
 					break;
 				case FrameKind.Cache:
-					if (EnvelopeSender.bfs(registry.__n82ec1741334a5cc0f8f55f59(), numArray, component.__n5d8d7572d67b5c35bc246762()))
+					if (EnvelopeSender.bfs(registry.Version, numArray, component.Polarities))
 					{
 						return true;
 					}
 					StatusLog.cmq(StringResolver.GetString(534284362));
 					return false;
 				case FrameKind.Team:
-					if (!EnvelopeSender.bfs(registry.__n5721d6b4c5363ecf2606033b(), numArray, component.__nb00946e8fbbe050215c68951()))
+					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Teams))
 					{
 						StatusLog.cmq(StringResolver.GetString(534284387));
 						return false;
 					}
 					break;
 				case FrameKind.StatusFlags:
-					if (EnvelopeSender.bfs(registry.__n7d353383bd371803665139e6(), numArray, component.__n10c055c9e719dd5cd564d229()))
+					if (EnvelopeSender.bfs(registry.Version, numArray, component.StatusFlags))
 					{
 						return true;
 					}
 					StatusLog.cmq(StringResolver.GetString(534284442));
 					return false;
 				case FrameKind.Schedule:
-					if (!EnvelopeSender.bfs(registry.__nf74c89b1796b96557cb695e6(), numArray, component.__ndb14ba684d24af9f1d1bdb35()))
+					if (!EnvelopeSender.bfs(registry.Version, numArray, component.PairedBundles))
 					{
 						StatusLog.cmq(StringResolver.GetString(534284467));
 						return false;
@@ -748,15 +748,15 @@ internal static class UsbSecureChannel
 
 	private static bool UserRequestCommand(DeviceConfig config, ComponentMarker marker, ProUSB usb)
 	{
-		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n53653c9aacdb54a35a8b6048(), marker);
-		byte[] _eOT = PacketBuilder.bfi(FrameKind.Marker, config.__n00cbacaba23999aec2704115().__n53653c9aacdb54a35a8b6048(), numArray);
+		byte[] numArray = Serializer.Serialize(config.Registry.Version, marker);
+		byte[] _eOT = PacketBuilder.Build(FrameKind.Marker, config.Registry.Version, numArray);
 		return UsbSecureChannel.UserTransmit(_eOT, usb);
 	}
 
 	private static bool UserRequestCommand(DeviceConfig config, TableBase table, ProUSB usb)
 	{
-		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n104bd6a956c2086589df8b88(), table, config);
-		byte[] _eOT = PacketBuilder.bfi(FrameKind.Table, config.__n00cbacaba23999aec2704115().__n104bd6a956c2086589df8b88(), numArray);
+		byte[] numArray = Serializer.Serialize(config.Registry.Version, table, config);
+		byte[] _eOT = PacketBuilder.Build(FrameKind.Table, config.Registry.Version, numArray);
 		return UsbSecureChannel.UserTransmit(_eOT, usb);
 	}
 
@@ -768,8 +768,8 @@ internal static class UsbSecureChannel
 		{
 			foreach (NamedItem namedItem in items)
 			{
-				byte[] numArray1 = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n23a3a4a513c357d5df53688a(), namedItem);
-				numArray = PacketBuilder.bfi(FrameKind.Binding, config.__n00cbacaba23999aec2704115().__n23a3a4a513c357d5df53688a(), numArray1);
+				byte[] numArray1 = Serializer.Serialize(config.Registry.Version, namedItem);
+				numArray = PacketBuilder.Build(FrameKind.Binding, config.Registry.Version, numArray1);
 				if (!UsbSecureChannel.UserTransmit(numArray, usb))
 				{
 					return false;
@@ -778,7 +778,7 @@ internal static class UsbSecureChannel
 		}
 		else
 		{
-			numArray = PacketBuilder.bfi(FrameKind.Binding);
+			numArray = PacketBuilder.Build(FrameKind.Binding);
 			if (!UsbSecureChannel.UserTransmit(numArray, usb))
 			{
 				return false;
@@ -789,22 +789,22 @@ internal static class UsbSecureChannel
 
 	private static bool UserRequestCommand(DeviceConfig config, AlarmSettings alarmSettings, ProUSB usb)
 	{
-		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n02fbaba7895ee5835b8dd540(), alarmSettings);
-		byte[] _eOT = PacketBuilder.bfi(FrameKind.Alarm, config.__n00cbacaba23999aec2704115().__n02fbaba7895ee5835b8dd540(), numArray);
+		byte[] numArray = Serializer.Serialize(config.Registry.Version, alarmSettings);
+		byte[] _eOT = PacketBuilder.Build(FrameKind.Alarm, config.Registry.Version, numArray);
 		return UsbSecureChannel.UserTransmit(_eOT, usb);
 	}
 
 	private static bool UserRequestCommand(DeviceConfig config, Bridge bridge, ProUSB usb)
 	{
-		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__nbc5a36512cada00d28762754(), bridge);
-		byte[] _eOT = PacketBuilder.bfi(FrameKind.Bridge, config.__n00cbacaba23999aec2704115().__nbc5a36512cada00d28762754(), numArray);
+		byte[] numArray = Serializer.Serialize(config.Registry.Version, bridge);
+		byte[] _eOT = PacketBuilder.Build(FrameKind.Bridge, config.Registry.Version, numArray);
 		return UsbSecureChannel.UserTransmit(_eOT, usb);
 	}
 
 	private static bool UserRequestCommand(DeviceConfig config, AckHandler ackHandler, ProUSB usb)
 	{
-		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n479815b0770f52e1134710f2(), ackHandler);
-		byte[] _eOT = PacketBuilder.bfi(FrameKind.AckHandler, config.__n00cbacaba23999aec2704115().__n479815b0770f52e1134710f2(), numArray);
+		byte[] numArray = Serializer.Serialize(config.Registry.Version, ackHandler);
+		byte[] _eOT = PacketBuilder.Build(FrameKind.AckHandler, config.Registry.Version, numArray);
 		return UsbSecureChannel.UserTransmit(_eOT, usb);
 	}
 
@@ -812,22 +812,22 @@ internal static class UsbSecureChannel
 	{
 		byte[] numArray1;
 		byte[] numArray;
-		byte num = config.__n00cbacaba23999aec2704115().__na09aed2a8f3690ca1d5e8602();
-		if (object.ReferenceEquals(config.__n00cbacaba23999aec2704115().__n72ad35f0b4ae3bb9de20ef60().ceu(), DeviceRegistry.GetConfigG()))
+		byte num = config.Registry.Version;
+		if (object.ReferenceEquals(config.Pipeline.GetHost().ceu(), DeviceRegistry.GetConfigG()))
 		{
-			if (string.IsNullOrWhiteSpace(channelSource.__n962528183867ce3986111f99()))
+			if (string.IsNullOrWhiteSpace(channelSource.GetName()))
 			{
 				num = 0;
 			}
 		}
 		numArray1 = Serializer.Serialize(num, channelSource);
-		numArray = PacketBuilder.bfi(FrameKind.Channel, num, numArray1);
+		numArray = PacketBuilder.Build(FrameKind.Channel, num, numArray1);
 		if (UsbSecureChannel.UserTransmit(numArray, usb))
 		{
 			foreach (AnalogSourceItem analogItem in channelSource.dks())
 			{
-				numArray1 = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n62284d1f27ff49ca86d57822(), analogItem);
-				numArray = PacketBuilder.bfi(FrameKind.ChannelAnalogItem, config.__n00cbacaba23999aec2704115().__n62284d1f27ff49ca86d57822(), numArray1);
+				numArray1 = Serializer.Serialize(config.Registry.Version, analogItem);
+				numArray = PacketBuilder.Build(FrameKind.ChannelAnalogItem, config.Registry.Version, numArray1);
 				if (UsbSecureChannel.UserTransmit(numArray, usb))
 				{
 					continue;
@@ -836,8 +836,8 @@ internal static class UsbSecureChannel
 			}
 			foreach (Message2 message in channelSource.dku())
 			{
-				numArray1 = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n31293119ac847b26baa649d7(), message);
-				numArray = PacketBuilder.bfi(FrameKind.ChannelMessage, config.__n00cbacaba23999aec2704115().__n31293119ac847b26baa649d7(), numArray1);
+				numArray1 = Serializer.Serialize(config.Registry.Version, message);
+				numArray = PacketBuilder.Build(FrameKind.ChannelMessage, config.Registry.Version, numArray1);
 				if (UsbSecureChannel.UserTransmit(numArray, usb))
 				{
 					continue;
@@ -855,8 +855,8 @@ internal static class UsbSecureChannel
 		byte[] _eOT;
 		foreach (DigitalSourceItem sourceItem in bufferBase.dlm())
 		{
-			numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n7128821c106f73daba74ecd1(), sourceItem);
-			_eOT = PacketBuilder.bfi(FrameKind.AnalogSource, config.__n00cbacaba23999aec2704115().__n7128821c106f73daba74ecd1(), numArray);
+			numArray = Serializer.Serialize(config.Registry.Version, sourceItem);
+			_eOT = PacketBuilder.Build(FrameKind.AnalogSource, config.Registry.Version, numArray);
 			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
 			{
 				return false;
@@ -864,8 +864,8 @@ internal static class UsbSecureChannel
 		}
 		foreach (DigitalSourceItem sourceItem in bufferBase.dlo())
 		{
-			numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n9945979d813e3fc64bb0d3ea(), sourceItem);
-			_eOT = PacketBuilder.bfi(FrameKind.DigitalSource, config.__n00cbacaba23999aec2704115().__n9945979d813e3fc64bb0d3ea(), numArray);
+			numArray = Serializer.Serialize(config.Registry.Version, sourceItem);
+			_eOT = PacketBuilder.Build(FrameKind.DigitalSource, config.Registry.Version, numArray);
 			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
 			{
 				return false;
@@ -878,8 +878,8 @@ internal static class UsbSecureChannel
 	{
 		foreach (Bundle bundle in forwarder.dkl())
 		{
-			byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n0d5591fb0a6c1cc3d06aa702(), bundle);
-			byte[] _eOT = PacketBuilder.bfi(FrameKind.Forwarder, config.__n00cbacaba23999aec2704115().__n0d5591fb0a6c1cc3d06aa702(), numArray);
+			byte[] numArray = Serializer.Serialize(config.Registry.Version, bundle);
+			byte[] _eOT = PacketBuilder.Build(FrameKind.Forwarder, config.Registry.Version, numArray);
 			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
 			{
 				return false;
@@ -894,8 +894,8 @@ internal static class UsbSecureChannel
 		byte[] _eOT;
 		foreach (Playlist playlist in groups)
 		{
-			numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n23e6a0b5bd72debedfbaa205(), playlist, config);
-			_eOT = PacketBuilder.bfi(FrameKind.Playlist, config.__n00cbacaba23999aec2704115().__n23e6a0b5bd72debedfbaa205(), numArray);
+			numArray = Serializer.Serialize(config.Registry.Version, playlist, config);
+			_eOT = PacketBuilder.Build(FrameKind.Playlist, config.Registry.Version, numArray);
 			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
 			{
 				return false;
@@ -905,8 +905,8 @@ internal static class UsbSecureChannel
 		{
 			foreach (Item entry in playlist.GetEntries())
 			{
-				numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__nccfb8fffc5be293e8b2f31ed(), entry);
-				_eOT = PacketBuilder.bfi(FrameKind.PlaylistItem, config.__n00cbacaba23999aec2704115().__nccfb8fffc5be293e8b2f31ed(), numArray);
+				numArray = Serializer.Serialize(config.Registry.Version, entry);
+				_eOT = PacketBuilder.Build(FrameKind.PlaylistItem, config.Registry.Version, numArray);
 				if (!UsbSecureChannel.UserTransmit(_eOT, usb))
 				{
 					return false;
@@ -918,8 +918,8 @@ internal static class UsbSecureChannel
 
 	private static bool UserRequestCommand(DeviceConfig config, Cache cache, ProUSB usb)
 	{
-		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n82ec1741334a5cc0f8f55f59(), cache);
-		byte[] _eOT = PacketBuilder.bfi(FrameKind.Cache, config.__n00cbacaba23999aec2704115().__n82ec1741334a5cc0f8f55f59(), numArray);
+		byte[] numArray = Serializer.Serialize(config.Registry.Version, cache);
+		byte[] _eOT = PacketBuilder.Build(FrameKind.Cache, config.Registry.Version, numArray);
 		return UsbSecureChannel.UserTransmit(_eOT, usb);
 	}
 
@@ -927,8 +927,8 @@ internal static class UsbSecureChannel
 	{
 		foreach (Team team in linkComponent.dmh())
 		{
-			byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n5721d6b4c5363ecf2606033b(), team);
-			byte[] _eOT = PacketBuilder.bfi(FrameKind.Team, config.__n00cbacaba23999aec2704115().__n5721d6b4c5363ecf2606033b(), numArray);
+			byte[] numArray = Serializer.Serialize(config.Registry.Version, team);
+			byte[] _eOT = PacketBuilder.Build(FrameKind.Team, config.Registry.Version, numArray);
 			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
 			{
 				return false;
@@ -939,8 +939,8 @@ internal static class UsbSecureChannel
 
 	private static bool UserRequestCommand(DeviceConfig config, StatusFlags statusFlags, ProUSB usb)
 	{
-		byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__n7d353383bd371803665139e6(), statusFlags);
-		byte[] _eOT = PacketBuilder.bfi(FrameKind.StatusFlags, config.__n00cbacaba23999aec2704115().__n7d353383bd371803665139e6(), numArray);
+		byte[] numArray = Serializer.Serialize(config.Registry.Version, statusFlags);
+		byte[] _eOT = PacketBuilder.Build(FrameKind.StatusFlags, config.Registry.Version, numArray);
 		return UsbSecureChannel.UserTransmit(_eOT, usb);
 	}
 
@@ -948,8 +948,8 @@ internal static class UsbSecureChannel
 	{
 		foreach (Bundle2 bundle in schedules.dqq())
 		{
-			byte[] numArray = Serializer.Serialize(config.__n00cbacaba23999aec2704115().__nf74c89b1796b96557cb695e6(), bundle);
-			byte[] _eOT = PacketBuilder.bfi(FrameKind.Schedule, config.__n00cbacaba23999aec2704115().__nf74c89b1796b96557cb695e6(), numArray);
+			byte[] numArray = Serializer.Serialize(config.Registry.Version, bundle);
+			byte[] _eOT = PacketBuilder.Build(FrameKind.Schedule, config.Registry.Version, numArray);
 			if (!UsbSecureChannel.UserTransmit(_eOT, usb))
 			{
 				return false;
@@ -963,8 +963,8 @@ internal static class UsbSecureChannel
 		try
 		{
 			byte[] numArray = Serializer.SerializeValue(name);
-			byte[] packet = PacketBuilder.bfi(FrameKind.Name, (byte)0, numArray);
-			packet = PacketBuilder.bfi(FrameMarkers.cec(), packet);
+			byte[] packet = PacketBuilder.Build(FrameKind.Name, (byte)0, numArray);
+			packet = PacketBuilder.Build(FrameMarkers.cec(), packet);
 			if (UsbSecureChannel.USB_SendCommand(usb, packet, true))
 			{
 				Thread.Sleep(500);
@@ -986,7 +986,7 @@ internal static class UsbSecureChannel
 		{
 			if (buffer != null)
 			{
-				byte[] packet = PacketBuilder.bfi(FrameMarkers.cec(), buffer);
+				byte[] packet = PacketBuilder.Build(FrameMarkers.cec(), buffer);
 				if (UsbSecureChannel.USB_SendCommand(usb, packet, true) && UsbSecureChannel.USB_wait(usb))
 				{
 					return true;
@@ -1002,50 +1002,50 @@ internal static class UsbSecureChannel
 	public static bool UploadConfiguration(Form form, DeviceConfig config, ErrorSink version, ProUSB usb)
 	{
 		StatusLog.cmo(StringResolver.GetString(534284530));
-		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14(), usb))
+		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Marker, usb))
 		{
 			StatusLog.cmv();
 			return false;
 		}
 		StatusLog.cmu();
 		StatusLog.cmo(StringResolver.GetString(534284547));
-		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14(), usb))
+		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Table, usb))
 		{
 			StatusLog.cmv();
 			return false;
 		}
 		StatusLog.cmu();
 		StatusLog.cmo(StringResolver.GetString(534284626));
-		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ne2fdcb2743aaa57a5ea2e590(), usb))
+		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Bindings, usb))
 		{
 			StatusLog.cmv();
 			return false;
 		}
 		StatusLog.cmu();
-		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__nefc2c0185924b4f649c3674f())
+		if (config.Catalog.AlarmRules.PermitsLimit01())
 		{
 			StatusLog.cmo(StringResolver.GetString(534284653));
-			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__nc0092e7a489ebc8739f2b1ea(), usb))
+			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Alarms, usb))
 			{
 				StatusLog.cmv();
 				return false;
 			}
 			StatusLog.cmu();
 		}
-		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__na3489bbb0b178c99fc4d0637() && UsbSecureChannel.IsVersionSupported(version))
+		if (config.Catalog.BridgeRules.AllowsPolicy01() && UsbSecureChannel.IsVersionSupported(version))
 		{
 			StatusLog.cmo(StringResolver.GetString(534284728));
-			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n8558cc8f2cb8a02652e51936(), usb))
+			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Bridge, usb))
 			{
 				StatusLog.cmv();
 				return false;
 			}
 			StatusLog.cmu();
 		}
-		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__n31009329ffdf89fad9acdeb4())
+		if (config.Catalog.AckTimer.IsEnabled())
 		{
 			StatusLog.cmo(StringResolver.GetString(534284739));
-			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n2e7c5f05eb732965989b60ac(), usb))
+			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.AckHandler, usb))
 			{
 				StatusLog.cmv();
 				return false;
@@ -1053,61 +1053,61 @@ internal static class UsbSecureChannel
 			StatusLog.cmu();
 		}
 		StatusLog.cmo(StringResolver.GetString(534284776));
-		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__nb5861a2f689803d2d6b24458(), usb))
+		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Catalog, usb))
 		{
 			StatusLog.cmv();
 			return false;
 		}
 		StatusLog.cmu();
 		StatusLog.cmo(StringResolver.GetString(534285881));
-		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14(), usb))
+		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.DigitalSources, usb))
 		{
 			StatusLog.cmv();
 			return false;
 		}
 		StatusLog.cmu();
 		StatusLog.cmo(StringResolver.GetString(534285938));
-		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n91dd27962ee10152189a17c8(), usb))
+		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Bundles, usb))
 		{
 			StatusLog.cmv();
 			return false;
 		}
 		StatusLog.cmu();
 		StatusLog.cmo(StringResolver.GetString(534285959));
-		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__nc248d2561644145e7a7cbde3(), usb))
+		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Groups, usb))
 		{
 			StatusLog.cmv();
 			return false;
 		}
 		StatusLog.cmu();
 		StatusLog.cmo(StringResolver.GetString(534286038));
-		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n5d8d7572d67b5c35bc246762(), usb))
+		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Polarities, usb))
 		{
 			StatusLog.cmv();
 			return false;
 		}
 		StatusLog.cmu();
 		StatusLog.cmo(StringResolver.GetString(534286077));
-		if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__nb00946e8fbbe050215c68951(), usb))
+		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Teams, usb))
 		{
 			StatusLog.cmv();
 			return false;
 		}
 		StatusLog.cmu();
-		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__n6c425524e0df4ae241645147())
+		if (config.Catalog.StatusLimits.AllowsLimit01())
 		{
 			StatusLog.cmo(StringResolver.GetString(534286092));
-			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__n10c055c9e719dd5cd564d229(), usb))
+			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.StatusFlags, usb))
 			{
 				StatusLog.cmv();
 				return false;
 			}
 			StatusLog.cmu();
 		}
-		if (config.__n00cbacaba23999aec2704115().__n875640d1a8b6018ae02ab9f6().__n9da1916ce5af43dc03c27827())
+		if (config.Catalog.ScheduleDefaults.DefaultsFlag01())
 		{
 			StatusLog.cmo(StringResolver.GetString(534286171));
-			if (!UsbSecureChannel.UserRequestCommand(config, config.__n00cbacaba23999aec2704115().__ndb14ba684d24af9f1d1bdb35(), usb))
+			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.PairedBundles, usb))
 			{
 				StatusLog.cmv();
 				return false;
@@ -1115,7 +1115,7 @@ internal static class UsbSecureChannel
 			StatusLog.cmu();
 		}
 		StatusLog.cmo(StringResolver.GetString(534286186));
-		if (!UsbSecureChannel.UserTransmitName(config.__n00cbacaba23999aec2704115().__ndd91d2dfc4f86bf926811b14().__nbd67ea361a172992f9405bb0(), usb))
+		if (!UsbSecureChannel.UserTransmitName(config.Pipeline.Marker.GetName(), usb))
 		{
 			StatusLog.cmv();
 			return false;
