@@ -534,10 +534,16 @@ sealed partial class ComponentBuilder
 
         sealed class KeyRules : AnalogFeatureSet
         {
+            public KeyRules() : base(true)
+            {
+            }
         }
 
         sealed class CommonRules : DigitalFeatureSet
         {
+            public CommonRules() : base(true)
+            {
+            }
         }
     }
 }

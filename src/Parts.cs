@@ -252,6 +252,16 @@ public sealed class ChannelSource : MemoryArea
 	{
 		return messages;
 	}
+
+	public List<Message2> GetMessages()
+	{
+		return messages;
+	}
+
+	public List<AnalogSourceItem> GetAnalogSources()
+	{
+		return analogItems;
+	}
 }
 
 /// <summary>The source items' area, built by name, address and size; it holds the analog and digital source items.</summary>
@@ -285,6 +295,22 @@ public abstract class BufferBase : MemoryArea
 	{
 		return digitalItems;
 	}
+
+	public List<DigitalSourceItem> GetItems()
+	{
+		return digitalItems;
+	}
+
+	public DigitalSourceItem CreateItem(SignalTypes signalType, CallTypes callType)
+	{
+		return new DigitalSourceItem { SignalType = signalType, CallType = callType };
+	}
+
+	/// <summary>Polarity can be chosen only when there are digital sources to send on.</summary>
+	public bool SupportsPolarity()
+	{
+		return digitalItems.Count > 0;
+	}
 }
 
 /// <summary>The forwarding area and its bundles.</summary>
@@ -300,6 +326,11 @@ public sealed class Forwarder : MemoryArea
 	{
 		return bundles;
 	}
+
+	public List<Bundle> GetItems()
+	{
+		return bundles;
+	}
 }
 
 /// <summary>The schedule area and its paired bundles.</summary>
@@ -312,6 +343,11 @@ public sealed class ScheduleCollection : MemoryArea
 	}
 
 	public List<Bundle2> dqq()
+	{
+		return bundles;
+	}
+
+	public List<Bundle2> GetItems()
 	{
 		return bundles;
 	}
@@ -432,6 +468,11 @@ public sealed class LinkComponent
 	}
 
 	public List<Team> dmh()
+	{
+		return teams;
+	}
+
+	public List<Team> GetItems()
 	{
 		return teams;
 	}

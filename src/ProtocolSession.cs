@@ -613,9 +613,13 @@ internal sealed partial class ProtocolSession {
         }
 
         internal sealed class NullFlagSet : AnalogFeatureSet {
+            public NullFlagSet() : base(true) {
+            }
         }
 
         internal sealed class ChildFlagSet : DigitalFeatureSet {
+            public ChildFlagSet() : base(true) {
+            }
         }
 
         /// <summary>

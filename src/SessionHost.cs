@@ -434,10 +434,16 @@ internal sealed partial class SessionHost
 
 		internal sealed class fl : AnalogFeatureSet
 		{
+			public fl() : base(true)
+			{
+			}
 		}
 
 		internal sealed class fd : DigitalFeatureSet
 		{
+			public fd() : base(true)
+			{
+			}
 		}
 
 		/// <summary>

@@ -138,8 +138,8 @@ public sealed class SignalSettingsPanel : UserControl
         // here.
         _ec = ec;
         SetSignalTypes(signalTypes);
-        _baseSystemInfo = ec.Profile.DigitalFeatures;
-        _baseSignalInfo = ec.Profile.AnalogFeatures;
+        _baseSystemInfo = ec.Pipeline.DigitalFeatures;
+        _baseSignalInfo = ec.Pipeline.AnalogFeatures;
         // The active feature set follows the panel's signal type. Every Feature0x check below asks
         // the digital or analog set accordingly.
         if (GetSignalTypes() == SignalTypes.Digital)
@@ -188,9 +188,9 @@ public sealed class SignalSettingsPanel : UserControl
     /// </summary>
     private HostOptions GetHostOptions()
     {
-        if (_ec == null || _ec.Profile == null || _ec.Profile.Host == null)
+        if (_ec == null || _ec.Pipeline == null || _ec.Pipeline.GetHost() == null)
             return HostOptions.Default();
-        return _ec.Profile.Host.GetOptions();
+        return _ec.Pipeline.GetHost().GetOptions();
     }
 
     /// <summary>
@@ -570,7 +570,7 @@ public sealed class SignalSettingsPanel : UserControl
 
             // The digital placeholder comes from the profile's factory, so it has the same shape
             // as the real source items, with its id and name then overwritten.
-            _communicationZoneComboBoxItem = _ec.Profile.DigitalSources.CreateItem(SignalTypes.Digital, CallTypes.None);
+            _communicationZoneComboBoxItem = _ec.Pipeline.DigitalSources.CreateItem(SignalTypes.Digital, CallTypes.None);
             _communicationZoneComboBoxItem.ID = DigitalSourceItem.DefaultId();
             _communicationZoneComboBoxItem.Name = defaultName;
 
@@ -909,7 +909,7 @@ public sealed class SignalSettingsPanel : UserControl
         {
             _bundleList.Clear();
             _bundleList.Add(_defaultBundle);
-            _bundleList.AddRange(_ec.Profile.Bundles.GetItems());
+            _bundleList.AddRange(_ec.Pipeline.Bundles.GetItems());
             // Each source list starts with its default item followed by the profile items. The
             // default at index 0 is the fallback when the stored id is missing.
             callingAnswerHandOverToRfComboBox.DataSource = _bundleList;
@@ -927,7 +927,7 @@ public sealed class SignalSettingsPanel : UserControl
         {
             _digitalSourceList.Clear();
             _digitalSourceList.Add(_communicationZoneComboBoxItem);
-            _digitalSourceList.AddRange(_ec.Profile.DigitalSources.GetItems());
+            _digitalSourceList.AddRange(_ec.Pipeline.DigitalSources.GetItems());
             rFComboBox.DataSource = _digitalSourceList;
             ((CurrencyManager)rFComboBox.BindingContext[rFComboBox.DataSource]).Refresh();
             rFComboBox.SelectedValue = _activatedCallSetting.RFId;
@@ -943,7 +943,7 @@ public sealed class SignalSettingsPanel : UserControl
         {
             _messageList.Clear();
             _messageList.Add(_specialModeComboBoxItem);
-            _messageList.AddRange(_ec.Profile.Catalog.GetMessages());
+            _messageList.AddRange(_ec.Pipeline.Catalog.GetMessages());
             rTFrquencyGroupComboBox.DataSource = _messageList;
             ((CurrencyManager)rTFrquencyGroupComboBox.BindingContext[rTFrquencyGroupComboBox.DataSource]).Refresh();
             rTFrquencyGroupComboBox.SelectedValue = _activatedCallSetting.RTFrequencyGroupId;
@@ -962,7 +962,7 @@ public sealed class SignalSettingsPanel : UserControl
             // is saved when nothing is selected.
             _polarityList.Add(PolarityItem.Default());
             _polarityList.Add(PolarityItem.Alternate());
-            _polarityList.AddRange(_ec.Profile.Polarities.GetItems());
+            _polarityList.AddRange(_ec.Pipeline.Polarities.GetItems());
             callingBroadCastSpecialModeComboBox.DataSource = _polarityList;
             ((CurrencyManager)callingBroadCastSpecialModeComboBox.BindingContext[callingBroadCastSpecialModeComboBox.DataSource]).Refresh();
             callingBroadCastSpecialModeComboBox.SelectedValue = _activatedCallSetting.CallingBroadCastSpecialModeId;
@@ -1023,7 +1023,7 @@ public sealed class SignalSettingsPanel : UserControl
         {
             _analogSourceList.Clear();
             _analogSourceList.Add(_eqpFrquencyGroupComboBoxItem);
-            _analogSourceList.AddRange(_ec.Profile.Catalog.GetAnalogSources());
+            _analogSourceList.AddRange(_ec.Pipeline.Catalog.GetAnalogSources());
             slaveStationNumberingComboBox.DataSource = _analogSourceList;
             ((CurrencyManager)slaveStationNumberingComboBox.BindingContext[slaveStationNumberingComboBox.DataSource]).Refresh();
             slaveStationNumberingComboBox.SelectedValue = _activatedCallSetting.SlaveStationNumberingId;
@@ -1043,7 +1043,7 @@ public sealed class SignalSettingsPanel : UserControl
         {
             _analogSourceList2.Clear();
             _analogSourceList2.Add(_eqpFrquencyGroupComboBoxItem);
-            _analogSourceList2.AddRange(_ec.Profile.Catalog.GetAnalogSources());
+            _analogSourceList2.AddRange(_ec.Pipeline.Catalog.GetAnalogSources());
             terminalTypeComboBox.DataSource = _analogSourceList2;
             ((CurrencyManager)terminalTypeComboBox.BindingContext[terminalTypeComboBox.DataSource]).Refresh();
             terminalTypeComboBox.SelectedValue = _activatedCallSetting.TerminalTypeId;
@@ -1156,7 +1156,7 @@ public sealed class SignalSettingsPanel : UserControl
             List<Bundle2> pairedBundles = null;
             if (_activatedEntity.IsFeature03())
             {
-                teams = _ec.Profile.Teams.GetItems();
+                teams = _ec.Pipeline.Teams.GetItems();
             }
 
             if (GetSignalTypes() == SignalTypes.Digital && _baseSystemInfo.SupportsCouplingFlag())
@@ -1166,7 +1166,7 @@ public sealed class SignalSettingsPanel : UserControl
                 // current selection can drop to the default.
                 if (!_baseSystemInfo.SupportsSubMaintainsCallHold() || subMaintainsCallHoldCheckBox.Checked)
                 {
-                    pairedBundles = _ec.Profile.PairedBundles.GetItems();
+                    pairedBundles = _ec.Pipeline.PairedBundles.GetItems();
                 }
             }
 
@@ -1695,7 +1695,7 @@ public sealed class SignalSettingsPanel : UserControl
     {
         // The combo is enabled only if the checkbox is checked and the digital sources support
         // polarity.
-        callingBroadCastSpecialModeComboBox.Enabled = specialTransmissionGroupsCheckBox.Checked & _ec.Profile.DigitalSources.SupportsPolarity();
+        callingBroadCastSpecialModeComboBox.Enabled = specialTransmissionGroupsCheckBox.Checked & _ec.Pipeline.DigitalSources.SupportsPolarity();
         if (!callingBroadCastSpecialModeComboBox.Enabled)
         {
             // When disabled, the combo is reset to index 0, the default polarity entry.
