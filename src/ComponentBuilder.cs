@@ -43,16 +43,16 @@ sealed partial class ComponentBuilder : DeviceConfig
     {
         get { return this.initializer; }
 
-    /// <summary>
-    /// The as-cast gives null for any other ComponentBase subtype, and Pipeline then returns
-    /// null.
-    /// </summary>
+        /// <summary>
+        /// The as-cast gives null for any other ComponentBase subtype, and Pipeline then returns
+        /// null.
+        /// </summary>
         set
-    {
-        ComponentInitializer componentInitializer = value as ComponentInitializer;
-        
-        this.initializer = componentInitializer;
-    }
+        {
+            ComponentInitializer componentInitializer = value as ComponentInitializer;
+            
+            this.initializer = componentInitializer;
+        }
     }
 
     [SpecialName]
