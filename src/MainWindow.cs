@@ -100,6 +100,7 @@ internal sealed class MainWindow : Form
 		ProUSB usb = OpenRadio();
 		if (usb != null)
 		{
+			ValidateChildren();
 			UsbSecureChannel.UploadConfiguration(this, config, UsbSecureChannel.ReadKeyRecord(usb), usb);
 		}
 	}
@@ -141,6 +142,7 @@ internal sealed class MainWindow : Form
 
 	private void SaveFile()
 	{
+		ValidateChildren();
 		byte[] data;
 		if (config == null || !FormBridge.ExportPageData(config, out data))
 		{
