@@ -111,19 +111,10 @@ internal static class EnvelopeSender
 		});
 	}
 
-	public static bool bfs(byte version, byte[] record, AlarmSettings settings)
+	/// <summary>The alarm settings, the bridge or the acknowledgement handler, kept as the radio gives it.</summary>
+	public static bool bfs(byte version, byte[] record, RecordPart part)
 	{
-		return Read(version, record, settings, r => { settings.SetData(ReadRest(r)); return true; });
-	}
-
-	public static bool bfs(byte version, byte[] record, Bridge bridge)
-	{
-		return Read(version, record, bridge, r => { bridge.SetData(ReadRest(r)); return true; });
-	}
-
-	public static bool bfs(byte version, byte[] record, AckHandler handler)
-	{
-		return Read(version, record, handler, r => { handler.SetData(ReadRest(r)); return true; });
+		return Read(version, record, part, r => { part.SetData(ReadRest(r)); return true; });
 	}
 
 	/// <summary>False when the radio lays out the channel source area otherwise than this model.</summary>

@@ -85,19 +85,10 @@ internal static class Serializer
 		return Write(version, w => { w.Write(item.ID); w.Write(item.Text ?? string.Empty); });
 	}
 
-	public static byte[] Serialize(byte version, AlarmSettings settings)
+	/// <summary>The alarm settings, the bridge or the acknowledgement handler, as the radio gave it.</summary>
+	public static byte[] Serialize(byte version, RecordPart part)
 	{
-		return Write(version, w => w.Write(settings.GetData()));
-	}
-
-	public static byte[] Serialize(byte version, Bridge bridge)
-	{
-		return Write(version, w => w.Write(bridge.GetData()));
-	}
-
-	public static byte[] Serialize(byte version, AckHandler handler)
-	{
-		return Write(version, w => w.Write(handler.GetData()));
+		return Write(version, w => w.Write(part.GetData()));
 	}
 
 	/// <summary>The area's name, address and size.</summary>
@@ -106,29 +97,10 @@ internal static class Serializer
 		return Write(version, w => { w.Write(source.GetName() ?? string.Empty); w.Write(source.GetAddress()); w.Write(source.GetSize()); });
 	}
 
-	public static byte[] Serialize(byte version, AnalogSourceItem item)
+	/// <summary>A source item, a message or a bundle.</summary>
+	public static byte[] Serialize(byte version, ListItem item)
 	{
 		return Write(version, w => WriteItem(w, item));
-	}
-
-	public static byte[] Serialize(byte version, Message2 message)
-	{
-		return Write(version, w => WriteItem(w, message));
-	}
-
-	public static byte[] Serialize(byte version, DigitalSourceItem item)
-	{
-		return Write(version, w => WriteItem(w, item));
-	}
-
-	public static byte[] Serialize(byte version, Bundle bundle)
-	{
-		return Write(version, w => WriteItem(w, bundle));
-	}
-
-	public static byte[] Serialize(byte version, Bundle2 bundle)
-	{
-		return Write(version, w => WriteItem(w, bundle));
 	}
 
 	/// <summary>The zone's code and title.</summary>
