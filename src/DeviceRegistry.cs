@@ -155,7 +155,7 @@ public static class DeviceRegistry
 			SizePresets.GetJumboSize(),
 			SizePresets.GetExtraLargeSize()
 		});
-		allConfigs = new DeviceConfig2[9]
+		allConfigs = new DeviceConfig2[10]
 		{
 			configA,
 			configB,
@@ -163,6 +163,7 @@ public static class DeviceRegistry
 			configD,
 			configE,
 			configF,
+			configG,
 			configH,
 			configI,
 			configJ
