@@ -127,8 +127,8 @@ sealed partial class ComponentBuilder : DeviceConfig
                 this.Cells[3].SetEnd(32);
                 this.Cells[4].SetEnd(33);
                 this.SubHeader = new Cell();
-                this.Header.SetStart(18);
-                this.Header.SetEnd(19);
+                this.SubHeader.SetStart(18);
+                this.SubHeader.SetEnd(19);
                 this.SubCells = new Cell[detailRowCount];
                 int detailIndex;
                 for (detailIndex = 0; detailIndex < detailRowCount; detailIndex++)

@@ -132,8 +132,8 @@ internal sealed partial class ProtocolSession : DeviceConfig {
                 this.Cells[3].SetEnd(32);
                 this.Cells[4].SetEnd(33);
                 this.SubHeader = new Cell();
-                this.Header.SetStart(18);
-                this.Header.SetEnd(19);
+                this.SubHeader.SetStart(18);
+                this.SubHeader.SetEnd(19);
                 this.SubCells = new Cell[secondCount];
                 for (int i = 0; i < secondCount; i++) {
                     this.SubCells[i] = new Cell();

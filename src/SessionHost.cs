@@ -130,11 +130,9 @@ internal sealed partial class SessionHost : DeviceConfig
 				// default.
 				Cells[3].SetEnd(32);
 				Cells[4].SetEnd(33);
-				// The next two calls set Header again with the same values.
-				// SubHeader is left with defaults.
 				SubHeader = new Cell();
-				Header.SetStart(18);
-				Header.SetEnd(19);
+				SubHeader.SetStart(18);
+				SubHeader.SetEnd(19);
 				SubCells = new Cell[secondaryCellCount];
 				for (int index = 0; index < secondaryCellCount; index++)
 				{

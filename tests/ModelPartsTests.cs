@@ -178,6 +178,16 @@ public class PipelineTests
 	}
 
 	[Fact]
+	public void EveryModelsLayoutGivesTheSubTableHeaderItsBounds()
+	{
+		var tables = typeof(TableBase).Assembly.GetTypes()
+			.Where(t => t.IsSubclassOf(typeof(TableBase)) && t.GetConstructor(new[] { typeof(int), typeof(int) }) != null)
+			.Select(t => (TableBase)System.Activator.CreateInstance(t, 5, 3)).ToList();
+		Assert.Equal(4, tables.Count);
+		Assert.All(tables, table => Assert.Equal((18, 19), (table.SubHeader.GetStart(), table.SubHeader.GetEnd())));
+	}
+
+	[Fact]
 	public void ACatalogWithoutRuleObjectsOpensNoGate()
 	{
 		CatalogBase catalog = new TestConfig().Catalog;
