@@ -508,9 +508,9 @@ public sealed class SignalSettingsPanel : UserControl
                 || _baseSignalInfo.SupportsSdcq())
             {
                 object[] multipleFrequenciesComboBoxItems;
-                // Sdcq support takes precedence and offers the digits 0 to 9, so the selected
-                // index equals the digit.
-                if (_baseSignalInfo.SupportsSdcq())
+                // Without multiple-frequency support the combo serves Sdcq and offers the digits 0
+                // to 9, so the selected index equals the digit.
+                if (!_baseSignalInfo.SupportsMultipleFrequencies())
                 {
                     multipleFrequenciesComboBoxItems = new Object[]
                     {'0','1','2','3','4','5','6','7','8','9'};
