@@ -1696,9 +1696,10 @@ public sealed class SignalSettingsPanel : UserControl
         // The combo is enabled only if the checkbox is checked and the digital sources support
         // polarity.
         callingBroadCastSpecialModeComboBox.Enabled = specialTransmissionGroupsCheckBox.Checked & _ec.Pipeline.DigitalSources.SupportsPolarity();
-        if (!callingBroadCastSpecialModeComboBox.Enabled)
+        if (!callingBroadCastSpecialModeComboBox.Enabled && callingBroadCastSpecialModeComboBox.Items.Count > 0)
         {
-            // When disabled, the combo is reset to index 0, the default polarity entry.
+            // When disabled, the combo is reset to index 0, the default polarity entry, if it
+            // has any entries.
             callingBroadCastSpecialModeComboBox.SelectedIndex = 0;
         }
     }
