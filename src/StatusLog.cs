@@ -7,32 +7,32 @@ internal static class StatusLog
 	private static string step;
 
 	/// <summary>Starts a step.</summary>
-	public static void cmo(string text)
+	public static void StartStep(string text)
 	{
 		step = text;
 		Trace.WriteLine(text);
 	}
 
 	/// <summary>Marks the step done.</summary>
-	public static void cmu()
+	public static void StepDone()
 	{
 		Trace.WriteLine(step + ": done");
 	}
 
 	/// <summary>Marks the step failed.</summary>
-	public static void cmv()
+	public static void StepFailed()
 	{
 		Trace.WriteLine(step + ": failed");
 	}
 
 	/// <summary>Marks the whole session done.</summary>
-	public static void cmr()
+	public static void SessionDone()
 	{
 		Trace.WriteLine("Session done");
 	}
 
 	/// <summary>Logs an error.</summary>
-	public static void cmq(string text)
+	public static void Error(string text)
 	{
 		Trace.WriteLine("Error: " + text);
 	}
@@ -41,12 +41,12 @@ internal static class StatusLog
 /// <summary>Shows a message over a form, from whichever thread the session runs on.</summary>
 internal static class MessageDisplay
 {
-	public static void btt(Form form, string text)
+	public static void Show(Form form, string text)
 	{
-		btt(form, text, string.Empty);
+		Show(form, text, string.Empty);
 	}
 
-	public static void btt(Form form, string text, string caption)
+	public static void Show(Form form, string text, string caption)
 	{
 		if (form.InvokeRequired)
 		{
@@ -60,7 +60,7 @@ internal static class MessageDisplay
 internal static class SerialValidator
 {
 	/// <summary>Whether a text is a serial number: 1 to 16 letters and digits.</summary>
-	public static bool afs(string text)
+	public static bool IsValid(string text)
 	{
 		if (string.IsNullOrEmpty(text) || text.Length > 16)
 		{

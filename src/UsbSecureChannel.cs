@@ -80,17 +80,17 @@ internal static class UsbSecureChannel
 	{
 		try
 		{
-			StatusLog.cmo(StringResolver.GetString(534284954) + usbCommand);
+			StatusLog.StartStep(StringResolver.GetString(534284954) + usbCommand);
 			if (UsbSecureChannel.USB_SendCommand(usb, usbCommand, true) && UsbSecureChannel.USB_wait(usb))
 			{
-				StatusLog.cmu();
+				StatusLog.StepDone();
 				return true;
 			}
 		}
 		catch
 		{
 		}
-		StatusLog.cmv();
+		StatusLog.StepFailed();
 		return false;
 	}
 
@@ -455,7 +455,7 @@ internal static class UsbSecureChannel
 			byte[] numArray3 = new byte[16];
 			Array.Copy(numArray1, 8, numArray3, 0, 16);
 			did = ByteConverter.aox(numArray3);
-			if (SerialValidator.afs(did))
+			if (SerialValidator.IsValid(did))
 			{
 				return true;
 			}
@@ -475,10 +475,10 @@ internal static class UsbSecureChannel
 			numArray2[0] = 1;
 			numArray = numArray2;
 			numArray = PacketBuilder.Build(FrameMarkers.ceb(), numArray);
-			StatusLog.cmo(StringResolver.GetString(534284935));
+			StatusLog.StartStep(StringResolver.GetString(534284935));
 			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_SendCommand(usb, true, out numArray1))
 			{
-				StatusLog.cmu();
+				StatusLog.StepDone();
 				byte[] numArray3 = new byte[16];
 				Array.Copy(numArray1, 8, numArray3, 0, 16);
 				ErrorSink record;
@@ -505,18 +505,18 @@ internal static class UsbSecureChannel
 			byte[] numArray;
 			if (!UsbSecureChannel.USB_SendCommand(usb, true, out numArray))
 			{
-				MessageDisplay.btt(form, StringTable.cel(5640));
+				MessageDisplay.Show(form, StringTable.cel(5640));
 				return false;
 			}
 			if (numArray.Length == 1 && numArray[0] == FrameMarkers.cea())
 			{
-				StatusLog.cmr();
+				StatusLog.SessionDone();
 				if (config.Pipeline.TakeOver(component))
 				{
-					MessageDisplay.btt(form, StringTable.cel(5634));
+					MessageDisplay.Show(form, StringTable.cel(5634));
 					return true;
 				}
-				MessageDisplay.btt(form, StringTable.cel(5650), StringTable.cel(5654));
+				MessageDisplay.Show(form, StringTable.cel(5650), StringTable.cel(5654));
 				return false;
 			}
 			if (!UsbSecureChannel.DispatchFrame(numArray, component))
@@ -527,11 +527,11 @@ internal static class UsbSecureChannel
 			{
 				continue;
 			}
-			MessageDisplay.btt(form, StringTable.cel(5640));
+			MessageDisplay.Show(form, StringTable.cel(5640));
 			return false;
 		}
 		UsbSecureChannel.SendResetFrame(usb);
-		MessageDisplay.btt(form, StringTable.cel(5654));
+		MessageDisplay.Show(form, StringTable.cel(5654));
 		return false;
 	}
 
@@ -559,13 +559,13 @@ internal static class UsbSecureChannel
 		}
 		if (receiveData[0] != FrameMarkers.cdw() || receiveData[1] != FrameMarkers.cee() || receiveData[(int)receiveData.Length - 1] != FrameMarkers.cdx())
 		{
-			StatusLog.cmq(StringResolver.GetString(534284511));
+			StatusLog.Error(StringResolver.GetString(534284511));
 			return false;
 		}
 		int num = ByteConverter.aox(receiveData, 2);
 		if ((int)receiveData.Length != num + 6)
 		{
-			StatusLog.cmq(StringResolver.GetString(534284458));
+			StatusLog.Error(StringResolver.GetString(534284458));
 			return false;
 		}
 		if (num == 0)
@@ -579,7 +579,7 @@ internal static class UsbSecureChannel
 		}
 		if ((num - 4) % num1 != 0)
 		{
-			StatusLog.cmq(StringResolver.GetString(534284986));
+			StatusLog.Error(StringResolver.GetString(534284986));
 			return false;
 		}
 		IRegistry registry = component.GetRoot().Registry;
@@ -597,7 +597,7 @@ internal static class UsbSecureChannel
 					byte[] numArray1 = new byte[16];
 					Array.Copy(receiveData, 8, numArray1, 0, 16);
 					string str = ByteConverter.aox(numArray1);
-					if (!SerialValidator.afs(str))
+					if (!SerialValidator.IsValid(str))
 					{
 						str = string.Empty;
 					}
@@ -609,19 +609,19 @@ internal static class UsbSecureChannel
 					{
 						return true;
 					}
-					StatusLog.cmq(StringResolver.GetString(534285021));
+					StatusLog.Error(StringResolver.GetString(534285021));
 					return false;
 				case FrameKind.Table:
 					if (EnvelopeSender.bfs(registry.Version, numArray, component.Table))
 					{
 						return true;
 					}
-					StatusLog.cmq(StringResolver.GetString(534285050));
+					StatusLog.Error(StringResolver.GetString(534285050));
 					return false;
 				case FrameKind.Binding:
 					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Bindings))
 					{
-						StatusLog.cmq(StringResolver.GetString(534285075));
+						StatusLog.Error(StringResolver.GetString(534285075));
 						return false;
 					}
 					break;
@@ -630,21 +630,21 @@ internal static class UsbSecureChannel
 					{
 						return true;
 					}
-					StatusLog.cmq(StringResolver.GetString(534285060));
+					StatusLog.Error(StringResolver.GetString(534285060));
 					return false;
 				case FrameKind.Bridge:
 					if (EnvelopeSender.bfs(registry.Version, numArray, component.Bridge))
 					{
 						return true;
 					}
-					StatusLog.cmq(StringResolver.GetString(534285117));
+					StatusLog.Error(StringResolver.GetString(534285117));
 					return false;
 				case FrameKind.AckHandler:
 					if (EnvelopeSender.bfs(registry.Version, numArray, component.AckHandler))
 					{
 						return true;
 					}
-					StatusLog.cmq(StringResolver.GetString(534285146));
+					StatusLog.Error(StringResolver.GetString(534285146));
 					return false;
 				case FrameKind.Channel:
 					if (object.ReferenceEquals(component.GetHost().ceu(), DeviceRegistry.GetConfigG()))
@@ -653,61 +653,61 @@ internal static class UsbSecureChannel
 						{
 							return true;
 						}
-						StatusLog.cmq(StringResolver.GetString(534285169));
+						StatusLog.Error(StringResolver.GetString(534285169));
 						return false;
 					}
 					if (EnvelopeSender.bfs(registry.Version, numArray, component.Catalog))
 					{
 						return true;
 					}
-					StatusLog.cmq(StringResolver.GetString(534285186));
+					StatusLog.Error(StringResolver.GetString(534285186));
 					return false;
 				case FrameKind.ChannelAnalogItem:
 					if (!EnvelopeSender.bft(registry.Version, numArray, component.Catalog))
 					{
-						StatusLog.cmq(StringResolver.GetString(534285247));
+						StatusLog.Error(StringResolver.GetString(534285247));
 						return false;
 					}
 					break;
 				case FrameKind.ChannelMessage:
 					if (!EnvelopeSender.bfu(registry.Version, numArray, component.Catalog))
 					{
-						StatusLog.cmq(StringResolver.GetString(534285270));
+						StatusLog.Error(StringResolver.GetString(534285270));
 						return false;
 					}
 					break;
 				case FrameKind.AnalogSource:
 					if (!EnvelopeSender.bfs(registry.Version, numArray, SignalTypes.Analog, component.DigitalSources))
 					{
-						StatusLog.cmq(StringResolver.GetString(534285299));
+						StatusLog.Error(StringResolver.GetString(534285299));
 						return false;
 					}
 					break;
 				case FrameKind.DigitalSource:
 					if (!EnvelopeSender.bfs(registry.Version, numArray, SignalTypes.Digital, component.DigitalSources))
 					{
-						StatusLog.cmq(StringResolver.GetString(534285294));
+						StatusLog.Error(StringResolver.GetString(534285294));
 						return false;
 					}
 					break;
 				case FrameKind.Forwarder:
 					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Bundles))
 					{
-						StatusLog.cmq(StringResolver.GetString(534284293));
+						StatusLog.Error(StringResolver.GetString(534284293));
 						return false;
 					}
 					break;
 				case FrameKind.Playlist:
 					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Groups))
 					{
-						StatusLog.cmq(StringResolver.GetString(534284348));
+						StatusLog.Error(StringResolver.GetString(534284348));
 						return false;
 					}
 					break;
 				case FrameKind.PlaylistItem:
 					if (!EnvelopeSender.bft(registry.Version, numArray, component.Groups))
 					{
-						StatusLog.cmq(StringResolver.GetString(534284369));
+						StatusLog.Error(StringResolver.GetString(534284369));
 						return false;
 					}
 					break;
@@ -716,12 +716,12 @@ internal static class UsbSecureChannel
 					{
 						return true;
 					}
-					StatusLog.cmq(StringResolver.GetString(534284362));
+					StatusLog.Error(StringResolver.GetString(534284362));
 					return false;
 				case FrameKind.Team:
 					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Teams))
 					{
-						StatusLog.cmq(StringResolver.GetString(534284387));
+						StatusLog.Error(StringResolver.GetString(534284387));
 						return false;
 					}
 					break;
@@ -730,12 +730,12 @@ internal static class UsbSecureChannel
 					{
 						return true;
 					}
-					StatusLog.cmq(StringResolver.GetString(534284442));
+					StatusLog.Error(StringResolver.GetString(534284442));
 					return false;
 				case FrameKind.Schedule:
 					if (!EnvelopeSender.bfs(registry.Version, numArray, component.PairedBundles))
 					{
-						StatusLog.cmq(StringResolver.GetString(534284467));
+						StatusLog.Error(StringResolver.GetString(534284467));
 						return false;
 					}
 					break;
@@ -1001,130 +1001,130 @@ internal static class UsbSecureChannel
 
 	public static bool UploadConfiguration(Form form, DeviceConfig config, ErrorSink version, ProUSB usb)
 	{
-		StatusLog.cmo(StringResolver.GetString(534284530));
+		StatusLog.StartStep(StringResolver.GetString(534284530));
 		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Marker, usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
-		StatusLog.cmo(StringResolver.GetString(534284547));
+		StatusLog.StepDone();
+		StatusLog.StartStep(StringResolver.GetString(534284547));
 		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Table, usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
-		StatusLog.cmo(StringResolver.GetString(534284626));
+		StatusLog.StepDone();
+		StatusLog.StartStep(StringResolver.GetString(534284626));
 		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Bindings, usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
+		StatusLog.StepDone();
 		if (config.Catalog.AlarmRules.PermitsLimit01())
 		{
-			StatusLog.cmo(StringResolver.GetString(534284653));
+			StatusLog.StartStep(StringResolver.GetString(534284653));
 			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Alarms, usb))
 			{
-				StatusLog.cmv();
+				StatusLog.StepFailed();
 				return false;
 			}
-			StatusLog.cmu();
+			StatusLog.StepDone();
 		}
 		if (config.Catalog.BridgeRules.AllowsPolicy01() && UsbSecureChannel.IsVersionSupported(version))
 		{
-			StatusLog.cmo(StringResolver.GetString(534284728));
+			StatusLog.StartStep(StringResolver.GetString(534284728));
 			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Bridge, usb))
 			{
-				StatusLog.cmv();
+				StatusLog.StepFailed();
 				return false;
 			}
-			StatusLog.cmu();
+			StatusLog.StepDone();
 		}
 		if (config.Catalog.AckTimer.IsEnabled())
 		{
-			StatusLog.cmo(StringResolver.GetString(534284739));
+			StatusLog.StartStep(StringResolver.GetString(534284739));
 			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.AckHandler, usb))
 			{
-				StatusLog.cmv();
+				StatusLog.StepFailed();
 				return false;
 			}
-			StatusLog.cmu();
+			StatusLog.StepDone();
 		}
-		StatusLog.cmo(StringResolver.GetString(534284776));
+		StatusLog.StartStep(StringResolver.GetString(534284776));
 		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Catalog, usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
-		StatusLog.cmo(StringResolver.GetString(534285881));
+		StatusLog.StepDone();
+		StatusLog.StartStep(StringResolver.GetString(534285881));
 		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.DigitalSources, usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
-		StatusLog.cmo(StringResolver.GetString(534285938));
+		StatusLog.StepDone();
+		StatusLog.StartStep(StringResolver.GetString(534285938));
 		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Bundles, usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
-		StatusLog.cmo(StringResolver.GetString(534285959));
+		StatusLog.StepDone();
+		StatusLog.StartStep(StringResolver.GetString(534285959));
 		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Groups, usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
-		StatusLog.cmo(StringResolver.GetString(534286038));
+		StatusLog.StepDone();
+		StatusLog.StartStep(StringResolver.GetString(534286038));
 		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Polarities, usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
-		StatusLog.cmo(StringResolver.GetString(534286077));
+		StatusLog.StepDone();
+		StatusLog.StartStep(StringResolver.GetString(534286077));
 		if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Teams, usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
+		StatusLog.StepDone();
 		if (config.Catalog.StatusLimits.AllowsLimit01())
 		{
-			StatusLog.cmo(StringResolver.GetString(534286092));
+			StatusLog.StartStep(StringResolver.GetString(534286092));
 			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.StatusFlags, usb))
 			{
-				StatusLog.cmv();
+				StatusLog.StepFailed();
 				return false;
 			}
-			StatusLog.cmu();
+			StatusLog.StepDone();
 		}
 		if (config.Catalog.ScheduleDefaults.DefaultsFlag01())
 		{
-			StatusLog.cmo(StringResolver.GetString(534286171));
+			StatusLog.StartStep(StringResolver.GetString(534286171));
 			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.PairedBundles, usb))
 			{
-				StatusLog.cmv();
+				StatusLog.StepFailed();
 				return false;
 			}
-			StatusLog.cmu();
+			StatusLog.StepDone();
 		}
-		StatusLog.cmo(StringResolver.GetString(534286186));
+		StatusLog.StartStep(StringResolver.GetString(534286186));
 		if (!UsbSecureChannel.UserTransmitName(config.Pipeline.Marker.GetName(), usb))
 		{
-			StatusLog.cmv();
+			StatusLog.StepFailed();
 			return false;
 		}
-		StatusLog.cmu();
+		StatusLog.StepDone();
 		if (UsbSecureChannel.SendQueryFrame(usb))
 		{
-			StatusLog.cmr();
-			MessageDisplay.btt(form, StringTable.cel(5632));
+			StatusLog.SessionDone();
+			MessageDisplay.Show(form, StringTable.cel(5632));
 			return true;
 		}
 		return false;
@@ -1166,7 +1166,7 @@ internal static class UsbSecureChannel
 			}
 		}
 		UsbSecureChannel.SendQueryFrame(usb);
-		MessageDisplay.btt(form, StringTable.cel(5632));
+		MessageDisplay.Show(form, StringTable.cel(5632));
 		return true;
 	}
 

@@ -156,11 +156,11 @@ public class RadioFormatTests
 	{
 		byte[] serial = new byte[16];
 		Encoding.ASCII.GetBytes("AB12").CopyTo(serial, 0);
-		Assert.True(SerialValidator.afs(ByteConverter.aox(serial)));
-		Assert.True(SerialValidator.afs("0123456789ABCDEF"));
-		Assert.False(SerialValidator.afs(""));
-		Assert.False(SerialValidator.afs("0123456789ABCDEF0"));
-		Assert.False(SerialValidator.afs("AB-12"));
+		Assert.True(SerialValidator.IsValid(ByteConverter.aox(serial)));
+		Assert.True(SerialValidator.IsValid("0123456789ABCDEF"));
+		Assert.False(SerialValidator.IsValid(""));
+		Assert.False(SerialValidator.IsValid("0123456789ABCDEF0"));
+		Assert.False(SerialValidator.IsValid("AB-12"));
 	}
 
 	[Fact]
