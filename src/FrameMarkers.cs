@@ -2,55 +2,55 @@
 internal static class FrameMarkers
 {
 	/// <summary>Starts a frame.</summary>
-	public static byte cdw()
+	public static byte FrameStart()
 	{
 		return 0x02;
 	}
 
 	/// <summary>Ends a frame.</summary>
-	public static byte cdx()
+	public static byte FrameEnd()
 	{
 		return 0x03;
 	}
 
 	/// <summary>The acknowledgement.</summary>
-	public static byte cdy()
+	public static byte Ack()
 	{
 		return 0x06;
 	}
 
 	/// <summary>The enquiry.</summary>
-	public static byte cdz()
+	public static byte Enquiry()
 	{
 		return 0x05;
 	}
 
 	/// <summary>Ends a session.</summary>
-	public static byte cea()
+	public static byte EndOfSession()
 	{
 		return 0x04;
 	}
 
 	/// <summary>The command that asks the radio for something.</summary>
-	public static byte ceb()
+	public static byte ReadCommand()
 	{
 		return 0x52;
 	}
 
 	/// <summary>The command that carries data to the radio.</summary>
-	public static byte cec()
+	public static byte WriteCommand()
 	{
 		return 0x57;
 	}
 
 	/// <summary>Marks a frame as the radio's reply.</summary>
-	public static byte cee()
+	public static byte Reply()
 	{
 		return 0x41;
 	}
 
 	/// <summary>The other one-byte answer that is accepted.</summary>
-	public static byte cef()
+	public static byte Nak()
 	{
 		return 0x15;
 	}

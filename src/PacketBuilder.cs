@@ -39,12 +39,12 @@ internal static class PacketBuilder
 	{
 		byte[] array = new byte[6]
 		{
-			FrameMarkers.cdw(),
+			FrameMarkers.FrameStart(),
 			command,
 			0,
 			0,
 			0,
-			FrameMarkers.cdx()
+			FrameMarkers.FrameEnd()
 		};
 		return array;
 	}
@@ -61,11 +61,11 @@ internal static class PacketBuilder
 		{
 			byte[] array = ByteConverter.aox((short)sendData.Length);
 			byte[] array2 = new byte[sendData.Length + 6];
-			array2[0] = FrameMarkers.cdw();
+			array2[0] = FrameMarkers.FrameStart();
 			array2[1] = command;
 			array.CopyTo(array2, 2);
 			sendData.CopyTo(array2, 4);
-			array2[array2.Length - 1] = FrameMarkers.cdx();
+			array2[array2.Length - 1] = FrameMarkers.FrameEnd();
 			result = array2;
 		}
 		else

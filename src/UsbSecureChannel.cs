@@ -25,13 +25,13 @@ internal static class UsbSecureChannel
 	static UsbSecureChannel()
 	{
 		byte[] eOT = new byte[1];
-		eOT[0] = FrameMarkers.cdy();
+		eOT[0] = FrameMarkers.Ack();
 		UsbSecureChannel._EOT = eOT;
 		byte[] eNQ = new byte[1];
-		eNQ[0] = FrameMarkers.cdz();
+		eNQ[0] = FrameMarkers.Enquiry();
 		UsbSecureChannel._ENQ = eNQ;
 		byte[] numArray2 = new byte[1];
-		numArray2[0] = FrameMarkers.cea();
+		numArray2[0] = FrameMarkers.EndOfSession();
 		UsbSecureChannel._USBRTDTest = numArray2;
 		UsbSecureChannel._aesServer = new AesCipher();
 		UsbSecureChannel._aesServer.IV = Convert.FromBase64String(StringResolver.GetString(534284867));
@@ -245,7 +245,7 @@ internal static class UsbSecureChannel
 		{
 			if (ProUSB.Validation(usb) && usb.Receive(ref numArray, 1))
 			{
-				return numArray[0] == FrameMarkers.cdy();
+				return numArray[0] == FrameMarkers.Ack();
 			}
 		}
 		catch
@@ -421,7 +421,7 @@ internal static class UsbSecureChannel
 		}
 		if ((int)buf.Length == 1)
 		{
-			if (buf[0] == FrameMarkers.cdy() || buf[0] == FrameMarkers.cdz() || buf[0] == FrameMarkers.cef() || buf[0] == FrameMarkers.cea())
+			if (buf[0] == FrameMarkers.Ack() || buf[0] == FrameMarkers.Enquiry() || buf[0] == FrameMarkers.Nak() || buf[0] == FrameMarkers.EndOfSession())
 			{
 				return true;
 			}
@@ -449,7 +449,7 @@ internal static class UsbSecureChannel
 		byte[] numArray2 = new byte[2];
 		numArray2[0] = 2;
 		numArray = numArray2;
-		numArray = PacketBuilder.Build(FrameMarkers.ceb(), numArray);
+		numArray = PacketBuilder.Build(FrameMarkers.ReadCommand(), numArray);
 		if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_SendCommand(usb, true, out numArray1))
 		{
 			byte[] numArray3 = new byte[16];
@@ -474,7 +474,7 @@ internal static class UsbSecureChannel
 			byte[] numArray2 = new byte[2];
 			numArray2[0] = 1;
 			numArray = numArray2;
-			numArray = PacketBuilder.Build(FrameMarkers.ceb(), numArray);
+			numArray = PacketBuilder.Build(FrameMarkers.ReadCommand(), numArray);
 			StatusLog.StartStep(StringResolver.GetString(534284935));
 			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_SendCommand(usb, true, out numArray1))
 			{
@@ -508,7 +508,7 @@ internal static class UsbSecureChannel
 				MessageDisplay.Show(form, StringTable.cel(5640));
 				return false;
 			}
-			if (numArray.Length == 1 && numArray[0] == FrameMarkers.cea())
+			if (numArray.Length == 1 && numArray[0] == FrameMarkers.EndOfSession())
 			{
 				StatusLog.SessionDone();
 				if (config.Pipeline.TakeOver(component))
@@ -539,7 +539,7 @@ internal static class UsbSecureChannel
 	{
 		try
 		{
-			byte[] numArray = PacketBuilder.Build(FrameMarkers.ceb());
+			byte[] numArray = PacketBuilder.Build(FrameMarkers.ReadCommand());
 			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true))
 			{
 				return true;
@@ -557,7 +557,7 @@ internal static class UsbSecureChannel
 		{
 			return false;
 		}
-		if (receiveData[0] != FrameMarkers.cdw() || receiveData[1] != FrameMarkers.cee() || receiveData[(int)receiveData.Length - 1] != FrameMarkers.cdx())
+		if (receiveData[0] != FrameMarkers.FrameStart() || receiveData[1] != FrameMarkers.Reply() || receiveData[(int)receiveData.Length - 1] != FrameMarkers.FrameEnd())
 		{
 			StatusLog.Error(StringResolver.GetString(534284511));
 			return false;
@@ -964,7 +964,7 @@ internal static class UsbSecureChannel
 		{
 			byte[] numArray = Serializer.SerializeValue(name);
 			byte[] packet = PacketBuilder.Build(FrameKind.Name, (byte)0, numArray);
-			packet = PacketBuilder.Build(FrameMarkers.cec(), packet);
+			packet = PacketBuilder.Build(FrameMarkers.WriteCommand(), packet);
 			if (UsbSecureChannel.USB_SendCommand(usb, packet, true))
 			{
 				Thread.Sleep(500);
@@ -986,7 +986,7 @@ internal static class UsbSecureChannel
 		{
 			if (buffer != null)
 			{
-				byte[] packet = PacketBuilder.Build(FrameMarkers.cec(), buffer);
+				byte[] packet = PacketBuilder.Build(FrameMarkers.WriteCommand(), buffer);
 				if (UsbSecureChannel.USB_SendCommand(usb, packet, true) && UsbSecureChannel.USB_wait(usb))
 				{
 					return true;

@@ -58,7 +58,7 @@ public class PacketBuilderTests
 		Assert.Equal(new byte[] { (byte)FrameKind.Team, 0, 0, 0 }, PacketBuilder.Build(FrameKind.Team));
 		Assert.Equal(new byte[] { (byte)FrameKind.Team, 9, 1, 0, 7, 8, 9 }, PacketBuilder.Build(FrameKind.Team, 9, new byte[] { 7, 8, 9 }));
 		Assert.Equal(new byte[] { (byte)FrameKind.Team, 0, 0, 0 }, PacketBuilder.Build(FrameKind.Team, 9, null));
-		byte start = FrameMarkers.cdw(), end = FrameMarkers.cdx();
+		byte start = FrameMarkers.FrameStart(), end = FrameMarkers.FrameEnd();
 		Assert.Equal(new byte[] { start, 0x52, 0, 0, 0, end }, PacketBuilder.Build((byte)0x52));
 		byte[] frame = PacketBuilder.Build((byte)0x52, new byte[] { 1, 2, 3 });
 		Assert.Equal(new byte[] { start, 0x52, 3, 0, 1, 2, 3, 0, end }, frame);
