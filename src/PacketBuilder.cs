@@ -59,7 +59,7 @@ internal static class PacketBuilder
 		byte[] result;
 		if (sendData != null)
 		{
-			byte[] array = ByteConverter.aox((short)sendData.Length);
+			byte[] array = ByteConverter.ToBytes((short)sendData.Length);
 			byte[] array2 = new byte[sendData.Length + 6];
 			array2[0] = FrameMarkers.FrameStart();
 			array2[1] = command;

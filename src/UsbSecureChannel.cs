@@ -454,7 +454,7 @@ internal static class UsbSecureChannel
 		{
 			byte[] numArray3 = new byte[16];
 			Array.Copy(numArray1, 8, numArray3, 0, 16);
-			did = ByteConverter.aox(numArray3);
+			did = ByteConverter.ToSerial(numArray3);
 			if (SerialValidator.IsValid(did))
 			{
 				return true;
@@ -562,7 +562,7 @@ internal static class UsbSecureChannel
 			StatusLog.Error(StringResolver.GetString(534284511));
 			return false;
 		}
-		int num = ByteConverter.aox(receiveData, 2);
+		int num = ByteConverter.ToUInt16(receiveData, 2);
 		if ((int)receiveData.Length != num + 6)
 		{
 			StatusLog.Error(StringResolver.GetString(534284458));
@@ -572,7 +572,7 @@ internal static class UsbSecureChannel
 		{
 			return true;
 		}
-		int num1 = ByteConverter.aox(receiveData, 6);
+		int num1 = ByteConverter.ToUInt16(receiveData, 6);
 		if (num1 == 0)
 		{
 			return true;
@@ -596,7 +596,7 @@ internal static class UsbSecureChannel
 				{
 					byte[] numArray1 = new byte[16];
 					Array.Copy(receiveData, 8, numArray1, 0, 16);
-					string str = ByteConverter.aox(numArray1);
+					string str = ByteConverter.ToSerial(numArray1);
 					if (!SerialValidator.IsValid(str))
 					{
 						str = string.Empty;
@@ -1133,7 +1133,7 @@ internal static class UsbSecureChannel
 	internal static bool UploadFirmwareWithProgress(Form form, byte[] data, ProUSB usb, BackgroundWorker worker)
 	{
 		byte[] numArray = new byte[4];
-		byte[] numArray1 = ByteConverter.aox(data.Length);
+		byte[] numArray1 = ByteConverter.ToBytes(data.Length);
 		numArray1.CopyTo(numArray, 0);
 		if (!UsbSecureChannel.USB_SendCommand(usb, numArray, true))
 		{
@@ -1152,7 +1152,7 @@ internal static class UsbSecureChannel
 				length = 256;
 			}
 			numArray = new byte[length + 2];
-			numArray1 = ByteConverter.aox((short)length);
+			numArray1 = ByteConverter.ToBytes((short)length);
 			numArray1.CopyTo(numArray, 0);
 			Array.Copy(data, num, numArray, 2, length);
 			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_wait(usb))

@@ -62,7 +62,7 @@ public class PacketBuilderTests
 		Assert.Equal(new byte[] { start, 0x52, 0, 0, 0, end }, PacketBuilder.Build((byte)0x52));
 		byte[] frame = PacketBuilder.Build((byte)0x52, new byte[] { 1, 2, 3 });
 		Assert.Equal(new byte[] { start, 0x52, 3, 0, 1, 2, 3, 0, end }, frame);
-		Assert.Equal(3, ByteConverter.aox(frame, 2));
+		Assert.Equal(3, ByteConverter.ToUInt16(frame, 2));
 	}
 }
 

@@ -156,7 +156,7 @@ public class RadioFormatTests
 	{
 		byte[] serial = new byte[16];
 		Encoding.ASCII.GetBytes("AB12").CopyTo(serial, 0);
-		Assert.True(SerialValidator.IsValid(ByteConverter.aox(serial)));
+		Assert.True(SerialValidator.IsValid(ByteConverter.ToSerial(serial)));
 		Assert.True(SerialValidator.IsValid("0123456789ABCDEF"));
 		Assert.False(SerialValidator.IsValid(""));
 		Assert.False(SerialValidator.IsValid("0123456789ABCDEF0"));
