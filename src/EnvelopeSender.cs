@@ -52,7 +52,7 @@ internal static class EnvelopeSender
 	/// The device record of 16 bytes: the model name in ASCII, padded with zero bytes to 12, then the firmware
 	/// version's major, minor, build and revision. False when the record names no known model.
 	/// </summary>
-	public static bool bfs(byte[] record, out ErrorSink sink)
+	public static bool ReadDeviceRecord(byte[] record, out ErrorSink sink)
 	{
 		sink = null;
 		string name = Encoding.ASCII.GetString(record, 0, 12).TrimEnd('\0');
@@ -69,13 +69,13 @@ internal static class EnvelopeSender
 		return true;
 	}
 
-	public static bool bfs(byte version, byte[] record, ComponentMarker marker)
+	public static bool Deserialize(byte version, byte[] record, ComponentMarker marker)
 	{
 		return Read(version, record, marker, r => { marker.SetName(r.ReadString()); marker.SetHeader(r.ReadString()); return true; });
 	}
 
 	/// <summary>Fills the table's cells, which the model has already laid out.</summary>
-	public static bool bfs(byte version, byte[] record, TableBase table)
+	public static bool Deserialize(byte version, byte[] record, TableBase table)
 	{
 		return Read(version, record, table, r =>
 		{
@@ -100,7 +100,7 @@ internal static class EnvelopeSender
 		});
 	}
 
-	public static bool bfs(byte version, byte[] record, Binding binding)
+	public static bool Deserialize(byte version, byte[] record, Binding binding)
 	{
 		return Read(version, record, binding, r =>
 		{
@@ -112,31 +112,31 @@ internal static class EnvelopeSender
 	}
 
 	/// <summary>The alarm settings, the bridge or the acknowledgement handler, kept as the radio gives it.</summary>
-	public static bool bfs(byte version, byte[] record, RecordPart part)
+	public static bool Deserialize(byte version, byte[] record, RecordPart part)
 	{
 		return Read(version, record, part, r => { part.SetData(ReadRest(r)); return true; });
 	}
 
 	/// <summary>False when the radio lays out the channel source area otherwise than this model.</summary>
-	public static bool bfs(byte version, byte[] record, ChannelSource source)
+	public static bool Deserialize(byte version, byte[] record, ChannelSource source)
 	{
 		return Read(version, record, source, r => r.ReadString() == (source.GetName() ?? string.Empty) && r.ReadInt32() == source.GetAddress() && r.ReadInt32() == source.GetSize());
 	}
 
 	/// <summary>Adds an analog item to the channel source.</summary>
-	public static bool bft(byte version, byte[] record, ChannelSource source)
+	public static bool DeserializeItem(byte version, byte[] record, ChannelSource source)
 	{
 		return Read(version, record, source, r => { source.dks().Add(ReadItem<AnalogSourceItem>(r)); return true; });
 	}
 
 	/// <summary>Adds a message to the channel source.</summary>
-	public static bool bfu(byte version, byte[] record, ChannelSource source)
+	public static bool DeserializeMessage(byte version, byte[] record, ChannelSource source)
 	{
 		return Read(version, record, source, r => { source.dku().Add(ReadItem<Message2>(r)); return true; });
 	}
 
 	/// <summary>Adds a source item to the analog or the digital list.</summary>
-	public static bool bfs(byte version, byte[] record, SignalTypes signalType, BufferBase buffer)
+	public static bool Deserialize(byte version, byte[] record, SignalTypes signalType, BufferBase buffer)
 	{
 		return Read(version, record, buffer, r =>
 		{
@@ -145,18 +145,18 @@ internal static class EnvelopeSender
 		});
 	}
 
-	public static bool bfs(byte version, byte[] record, Forwarder forwarder)
+	public static bool Deserialize(byte version, byte[] record, Forwarder forwarder)
 	{
 		return Read(version, record, forwarder, r => { forwarder.dkl().Add(ReadItem<Bundle>(r)); return true; });
 	}
 
-	public static bool bfs(byte version, byte[] record, ScheduleCollection schedules)
+	public static bool Deserialize(byte version, byte[] record, ScheduleCollection schedules)
 	{
 		return Read(version, record, schedules, r => { schedules.dqq().Add(ReadItem<Bundle2>(r)); return true; });
 	}
 
 	/// <summary>Adds a zone.</summary>
-	public static bool bfs(byte version, byte[] record, GroupCollection groups)
+	public static bool Deserialize(byte version, byte[] record, GroupCollection groups)
 	{
 		return Read(version, record, groups, r =>
 		{
@@ -169,7 +169,7 @@ internal static class EnvelopeSender
 	}
 
 	/// <summary>Adds a channel to the zone whose code the record names; false when there is no such zone.</summary>
-	public static bool bft(byte version, byte[] record, GroupCollection groups)
+	public static bool DeserializeItem(byte version, byte[] record, GroupCollection groups)
 	{
 		return Read(version, record, groups, r =>
 		{
@@ -206,7 +206,7 @@ internal static class EnvelopeSender
 		});
 	}
 
-	public static bool bfs(byte version, byte[] record, Cache cache)
+	public static bool Deserialize(byte version, byte[] record, Cache cache)
 	{
 		return Read(version, record, cache, r =>
 		{
@@ -220,7 +220,7 @@ internal static class EnvelopeSender
 	}
 
 	/// <summary>Adds a group; false when the list of groups is full.</summary>
-	public static bool bfs(byte version, byte[] record, LinkComponent teams)
+	public static bool Deserialize(byte version, byte[] record, LinkComponent teams)
 	{
 		return Read(version, record, teams, r =>
 		{
@@ -243,7 +243,7 @@ internal static class EnvelopeSender
 		});
 	}
 
-	public static bool bfs(byte version, byte[] record, StatusFlags flags)
+	public static bool Deserialize(byte version, byte[] record, StatusFlags flags)
 	{
 		return Read(version, record, flags, r => { flags.SetFlag(r.ReadBoolean()); flags.SetCount(r.ReadInt32()); return true; });
 	}

@@ -482,7 +482,7 @@ internal static class UsbSecureChannel
 				byte[] numArray3 = new byte[16];
 				Array.Copy(numArray1, 8, numArray3, 0, 16);
 				ErrorSink record;
-				if (EnvelopeSender.bfs(numArray3, out record))
+				if (EnvelopeSender.ReadDeviceRecord(numArray3, out record))
 				{
 					return record;
 				}
@@ -605,42 +605,42 @@ internal static class UsbSecureChannel
 					return true;
 				}
 				case FrameKind.Marker:
-					if (EnvelopeSender.bfs(registry.Version, numArray, component.Marker))
+					if (EnvelopeSender.Deserialize(registry.Version, numArray, component.Marker))
 					{
 						return true;
 					}
 					StatusLog.Error(StringResolver.GetString(534285021));
 					return false;
 				case FrameKind.Table:
-					if (EnvelopeSender.bfs(registry.Version, numArray, component.Table))
+					if (EnvelopeSender.Deserialize(registry.Version, numArray, component.Table))
 					{
 						return true;
 					}
 					StatusLog.Error(StringResolver.GetString(534285050));
 					return false;
 				case FrameKind.Binding:
-					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Bindings))
+					if (!EnvelopeSender.Deserialize(registry.Version, numArray, component.Bindings))
 					{
 						StatusLog.Error(StringResolver.GetString(534285075));
 						return false;
 					}
 					break;
 				case FrameKind.Alarm:
-					if (EnvelopeSender.bfs(registry.Version, numArray, component.Alarms))
+					if (EnvelopeSender.Deserialize(registry.Version, numArray, component.Alarms))
 					{
 						return true;
 					}
 					StatusLog.Error(StringResolver.GetString(534285060));
 					return false;
 				case FrameKind.Bridge:
-					if (EnvelopeSender.bfs(registry.Version, numArray, component.Bridge))
+					if (EnvelopeSender.Deserialize(registry.Version, numArray, component.Bridge))
 					{
 						return true;
 					}
 					StatusLog.Error(StringResolver.GetString(534285117));
 					return false;
 				case FrameKind.AckHandler:
-					if (EnvelopeSender.bfs(registry.Version, numArray, component.AckHandler))
+					if (EnvelopeSender.Deserialize(registry.Version, numArray, component.AckHandler))
 					{
 						return true;
 					}
@@ -649,91 +649,91 @@ internal static class UsbSecureChannel
 				case FrameKind.Channel:
 					if (object.ReferenceEquals(component.GetHost().ceu(), DeviceRegistry.GetConfigG()))
 					{
-						if (EnvelopeSender.bfs(item, numArray, component.Catalog))
+						if (EnvelopeSender.Deserialize(item, numArray, component.Catalog))
 						{
 							return true;
 						}
 						StatusLog.Error(StringResolver.GetString(534285169));
 						return false;
 					}
-					if (EnvelopeSender.bfs(registry.Version, numArray, component.Catalog))
+					if (EnvelopeSender.Deserialize(registry.Version, numArray, component.Catalog))
 					{
 						return true;
 					}
 					StatusLog.Error(StringResolver.GetString(534285186));
 					return false;
 				case FrameKind.ChannelAnalogItem:
-					if (!EnvelopeSender.bft(registry.Version, numArray, component.Catalog))
+					if (!EnvelopeSender.DeserializeItem(registry.Version, numArray, component.Catalog))
 					{
 						StatusLog.Error(StringResolver.GetString(534285247));
 						return false;
 					}
 					break;
 				case FrameKind.ChannelMessage:
-					if (!EnvelopeSender.bfu(registry.Version, numArray, component.Catalog))
+					if (!EnvelopeSender.DeserializeMessage(registry.Version, numArray, component.Catalog))
 					{
 						StatusLog.Error(StringResolver.GetString(534285270));
 						return false;
 					}
 					break;
 				case FrameKind.AnalogSource:
-					if (!EnvelopeSender.bfs(registry.Version, numArray, SignalTypes.Analog, component.DigitalSources))
+					if (!EnvelopeSender.Deserialize(registry.Version, numArray, SignalTypes.Analog, component.DigitalSources))
 					{
 						StatusLog.Error(StringResolver.GetString(534285299));
 						return false;
 					}
 					break;
 				case FrameKind.DigitalSource:
-					if (!EnvelopeSender.bfs(registry.Version, numArray, SignalTypes.Digital, component.DigitalSources))
+					if (!EnvelopeSender.Deserialize(registry.Version, numArray, SignalTypes.Digital, component.DigitalSources))
 					{
 						StatusLog.Error(StringResolver.GetString(534285294));
 						return false;
 					}
 					break;
 				case FrameKind.Forwarder:
-					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Bundles))
+					if (!EnvelopeSender.Deserialize(registry.Version, numArray, component.Bundles))
 					{
 						StatusLog.Error(StringResolver.GetString(534284293));
 						return false;
 					}
 					break;
 				case FrameKind.Playlist:
-					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Groups))
+					if (!EnvelopeSender.Deserialize(registry.Version, numArray, component.Groups))
 					{
 						StatusLog.Error(StringResolver.GetString(534284348));
 						return false;
 					}
 					break;
 				case FrameKind.PlaylistItem:
-					if (!EnvelopeSender.bft(registry.Version, numArray, component.Groups))
+					if (!EnvelopeSender.DeserializeItem(registry.Version, numArray, component.Groups))
 					{
 						StatusLog.Error(StringResolver.GetString(534284369));
 						return false;
 					}
 					break;
 				case FrameKind.Cache:
-					if (EnvelopeSender.bfs(registry.Version, numArray, component.Polarities))
+					if (EnvelopeSender.Deserialize(registry.Version, numArray, component.Polarities))
 					{
 						return true;
 					}
 					StatusLog.Error(StringResolver.GetString(534284362));
 					return false;
 				case FrameKind.Team:
-					if (!EnvelopeSender.bfs(registry.Version, numArray, component.Teams))
+					if (!EnvelopeSender.Deserialize(registry.Version, numArray, component.Teams))
 					{
 						StatusLog.Error(StringResolver.GetString(534284387));
 						return false;
 					}
 					break;
 				case FrameKind.StatusFlags:
-					if (EnvelopeSender.bfs(registry.Version, numArray, component.StatusFlags))
+					if (EnvelopeSender.Deserialize(registry.Version, numArray, component.StatusFlags))
 					{
 						return true;
 					}
 					StatusLog.Error(StringResolver.GetString(534284442));
 					return false;
 				case FrameKind.Schedule:
-					if (!EnvelopeSender.bfs(registry.Version, numArray, component.PairedBundles))
+					if (!EnvelopeSender.Deserialize(registry.Version, numArray, component.PairedBundles))
 					{
 						StatusLog.Error(StringResolver.GetString(534284467));
 						return false;

@@ -30,7 +30,7 @@ public class RadioFormatTests
 		marker.SetName("Radio 1");
 		marker.SetHeader("H");
 		ComponentMarker markerRead = new ComponentMarker();
-		Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, marker), markerRead));
+		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, marker), markerRead));
 		Assert.Equal("Radio 1", markerRead.GetName());
 		Assert.Equal("H", markerRead.GetHeader());
 
@@ -39,7 +39,7 @@ public class RadioFormatTests
 		table.SubCells[2].SetStart(39);
 		table.OneTouchCalls[5] = new OneTouchCall(2, BFDX.BFPDH200.BaseClass.Datas.OneTouchCallTypes.AllCall, 9);
 		TestTable tableRead = new TestTable();
-		Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, table, new TestConfig()), tableRead));
+		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, table, new TestConfig()), tableRead));
 		Assert.Equal(1000, tableRead.Capacity);
 		Assert.Equal(33, tableRead.Cells[4].GetEnd());
 		Assert.Equal(39, tableRead.SubCells[2].GetStart());
@@ -47,48 +47,48 @@ public class RadioFormatTests
 		Assert.Equal(9, tableRead.OneTouchCalls[5].Channel);
 
 		Binding binding = new Binding(4, 8);
-		Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, new NamedItem(7) { Text = "Key" }), binding));
+		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, new NamedItem(7) { Text = "Key" }), binding));
 		Assert.Equal("Key", binding.dkb().Single(i => i.ID == 7).Text);
 
 		AlarmSettings alarms = new AlarmSettings();
 		alarms.SetData(new byte[] { 1, 2, 3 });
 		AlarmSettings alarmsRead = new AlarmSettings();
-		Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, alarms), alarmsRead));
+		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, alarms), alarmsRead));
 		Assert.Equal(new byte[] { 1, 2, 3 }, alarmsRead.GetData());
 
 		ChannelSource source = new ChannelSource("Sources", 0x1000, 0x800);
-		Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, source), new ChannelSource("Sources", 0x1000, 0x800)));
-		Assert.False(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, source), new ChannelSource("Sources", 0x1000, 0x400)));
-		Assert.True(EnvelopeSender.bft(Version, Serializer.Serialize(Version, new AnalogSourceItem { ID = 4, Name = "A" }), source));
-		Assert.True(EnvelopeSender.bfu(Version, Serializer.Serialize(Version, new Message2 { ID = 5, Name = "M" }), source));
+		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, source), new ChannelSource("Sources", 0x1000, 0x800)));
+		Assert.False(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, source), new ChannelSource("Sources", 0x1000, 0x400)));
+		Assert.True(EnvelopeSender.DeserializeItem(Version, Serializer.Serialize(Version, new AnalogSourceItem { ID = 4, Name = "A" }), source));
+		Assert.True(EnvelopeSender.DeserializeMessage(Version, Serializer.Serialize(Version, new Message2 { ID = 5, Name = "M" }), source));
 		Assert.Equal("A", source.dks().Single().Name);
 		Assert.Equal(5, source.dku().Single().ID);
 
 		TestBuffer buffer = new TestBuffer();
 		byte[] sourceItem = Serializer.Serialize(Version, new DigitalSourceItem { ID = 6, Name = "D" });
-		Assert.True(EnvelopeSender.bfs(Version, sourceItem, SignalTypes.Digital, buffer));
+		Assert.True(EnvelopeSender.Deserialize(Version, sourceItem, SignalTypes.Digital, buffer));
 		Assert.Empty(buffer.dlm());
 		Assert.Equal("D", buffer.dlo().Single().Name);
 
 		Forwarder forwarder = new Forwarder("Forwarding", 0, 0);
-		Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, new Bundle { ID = 1, Name = "B" }), forwarder));
+		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, new Bundle { ID = 1, Name = "B" }), forwarder));
 		Assert.Equal("B", forwarder.dkl().Single().Name);
 
 		ScheduleCollection schedules = new ScheduleCollection("Schedule", 0, 0);
-		Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, new Bundle2 { ID = 2, Name = "S" }), schedules));
+		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, new Bundle2 { ID = 2, Name = "S" }), schedules));
 		Assert.Equal(2, schedules.dqq().Single().ID);
 
 		Cache cache = new Cache();
 		cache.GetItems().Add(new PolarityItem { ID = 3, Name = "P" });
 		Cache cacheRead = new Cache();
-		Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, cache), cacheRead));
+		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, cache), cacheRead));
 		Assert.Equal("P", cacheRead.GetItems().Single().Name);
 
 		StatusFlags flags = new StatusFlags();
 		flags.SetFlag(true);
 		flags.SetCount(12);
 		StatusFlags flagsRead = new StatusFlags();
-		Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, flags), flagsRead));
+		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, flags), flagsRead));
 		Assert.True(flagsRead.GetFlag());
 		Assert.Equal(12, flagsRead.GetCount());
 	}
@@ -107,27 +107,27 @@ public class RadioFormatTests
 		GroupCollection zonesRead = new GroupCollection(config, "Zones", "Channel");
 		foreach (Playlist zone in zones)
 		{
-			Assert.True(EnvelopeSender.bfs(Version, Serializer.Serialize(Version, zone, config), zonesRead));
+			Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, zone, config), zonesRead));
 		}
-		Assert.True(EnvelopeSender.bft(Version, Serializer.Serialize(Version, second.GetEntries()[0]), zonesRead));
+		Assert.True(EnvelopeSender.DeserializeItem(Version, Serializer.Serialize(Version, second.GetEntries()[0]), zonesRead));
 		Playlist secondRead = zonesRead.Single(z => z.GetCode() == 1);
 		Assert.Equal("Second", secondRead.GetTitle());
 		Assert.Single(secondRead.GetEntries());
 		Assert.Empty(zonesRead.First().GetEntries());
-		Assert.False(EnvelopeSender.bft(Version, Serializer.Serialize(Version, second.GetEntries()[0]), new GroupCollection(config, "Zones", "Channel")));
+		Assert.False(EnvelopeSender.DeserializeItem(Version, Serializer.Serialize(Version, second.GetEntries()[0]), new GroupCollection(config, "Zones", "Channel")));
 
 		Team team = new Team { ID = 4, Name = "Fire" };
 		team.AddMember(9);
 		team.SetPriority(2);
 		LinkComponent teams = new LinkComponent("Groups", 1, 3);
 		byte[] record = Serializer.Serialize(Version, team);
-		Assert.True(EnvelopeSender.bfs(Version, record, teams));
+		Assert.True(EnvelopeSender.Deserialize(Version, record, teams));
 		Team teamRead = teams.dmh().Single();
 		Assert.Equal("Fire", teamRead.Name);
 		Assert.Equal(2, teamRead.GetPriority());
 		Assert.True(teamRead.HasMember(9));
 		Assert.Equal(2, teamRead.GetMemberCount());
-		Assert.False(EnvelopeSender.bfs(Version, record, teams));
+		Assert.False(EnvelopeSender.Deserialize(Version, record, teams));
 	}
 
 	[Fact]
@@ -135,10 +135,10 @@ public class RadioFormatTests
 	{
 		StatusFlags flags = new StatusFlags();
 		byte[] record = Serializer.Serialize(Version, flags);
-		Assert.False(EnvelopeSender.bfs(4, record, flags));
-		Assert.False(EnvelopeSender.bfs(Version, record.Take(record.Length - 1).ToArray(), flags));
-		Assert.False(EnvelopeSender.bfs(Version, record.Concat(new byte[1]).ToArray(), flags));
-		Assert.False(EnvelopeSender.bfs(Version, record, (StatusFlags)null));
+		Assert.False(EnvelopeSender.Deserialize(4, record, flags));
+		Assert.False(EnvelopeSender.Deserialize(Version, record.Take(record.Length - 1).ToArray(), flags));
+		Assert.False(EnvelopeSender.Deserialize(Version, record.Concat(new byte[1]).ToArray(), flags));
+		Assert.False(EnvelopeSender.Deserialize(Version, record, (StatusFlags)null));
 	}
 
 	[Fact]
@@ -147,7 +147,7 @@ public class RadioFormatTests
 		byte[] record = new byte[16];
 		record[12] = 1;
 		ErrorSink sink;
-		Assert.False(EnvelopeSender.bfs(record, out sink));
+		Assert.False(EnvelopeSender.ReadDeviceRecord(record, out sink));
 		Assert.Null(sink);
 	}
 
