@@ -26,12 +26,12 @@ public sealed class DeviceConfig2
 	}
 
 	/// <summary>The model name.</summary>
-	public string cqh()
+	public string GetName()
 	{
 		return name;
 	}
 
-	public DeviceInfo dqm()
+	public DeviceInfo GetDeviceInfo()
 	{
 		return deviceInfo;
 	}

@@ -230,7 +230,7 @@ public static class DeviceRegistry
 		DeviceConfig2[] array = GetAllConfigs();
 		foreach (DeviceConfig2 config in array)
 		{
-			if (config.cqh() == name)
+			if (config.GetName() == name)
 			{
 				return config;
 			}
@@ -243,7 +243,7 @@ public static class DeviceRegistry
 		DeviceConfig2[] array = GetAllConfigs();
 		foreach (DeviceConfig2 config in array)
 		{
-			if (config.cqh() == name)
+			if (config.GetName() == name)
 			{
 				return true;
 			}

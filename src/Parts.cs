@@ -35,19 +35,19 @@ public sealed class ErrorSink
 	}
 
 	/// <summary>The model descriptor.</summary>
-	public DeviceConfig2 ceu()
+	public DeviceConfig2 GetModel()
 	{
 		return model;
 	}
 
 	/// <summary>Keeps the serial number read from the radio.</summary>
-	public void ceu(string serial)
+	public void SetSerial(string serial)
 	{
 		this.serial = serial;
 	}
 
 	/// <summary>The firmware version.</summary>
-	public Version dpi()
+	public Version GetFirmwareVersion()
 	{
 		return version;
 	}

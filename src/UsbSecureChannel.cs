@@ -48,7 +48,7 @@ internal static class UsbSecureChannel
 		int index = 0;
 		while (index < DeviceRegistry.GetAllConfigs().Length)
 		{
-			DeviceInfo devInfo = DeviceRegistry.GetAllConfigs()[index].dqm();
+			DeviceInfo devInfo = DeviceRegistry.GetAllConfigs()[index].GetDeviceInfo();
 			ProUSB proUSB = new ProUSB(hWnd, devInfo, timeout, 0, false);
 			usb = proUSB;
 			if (ProUSB.Validation(usb))
@@ -601,7 +601,7 @@ internal static class UsbSecureChannel
 					{
 						str = string.Empty;
 					}
-					component.GetHost().ceu(str);
+					component.GetHost().SetSerial(str);
 					return true;
 				}
 				case FrameKind.Marker:
@@ -647,7 +647,7 @@ internal static class UsbSecureChannel
 					StatusLog.Error(StringResolver.GetString(534285146));
 					return false;
 				case FrameKind.Channel:
-					if (object.ReferenceEquals(component.GetHost().ceu(), DeviceRegistry.GetConfigG()))
+					if (object.ReferenceEquals(component.GetHost().GetModel(), DeviceRegistry.GetConfigG()))
 					{
 						if (EnvelopeSender.Deserialize(item, numArray, component.Catalog))
 						{
@@ -813,7 +813,7 @@ internal static class UsbSecureChannel
 		byte[] numArray1;
 		byte[] numArray;
 		byte num = config.Registry.Version;
-		if (object.ReferenceEquals(config.Pipeline.GetHost().ceu(), DeviceRegistry.GetConfigG()))
+		if (object.ReferenceEquals(config.Pipeline.GetHost().GetModel(), DeviceRegistry.GetConfigG()))
 		{
 			if (string.IsNullOrWhiteSpace(channelSource.GetName()))
 			{
@@ -1176,16 +1176,16 @@ internal static class UsbSecureChannel
 		{
 			return false;
 		}
-		if (gVersion.ceu().cqh() == DeviceRegistry.GetConfigB().cqh())
+		if (gVersion.GetModel().GetName() == DeviceRegistry.GetConfigB().GetName())
 		{
-			if (gVersion.dpi() <= new System.Version(StringResolver.GetString(534286217)))
+			if (gVersion.GetFirmwareVersion() <= new System.Version(StringResolver.GetString(534286217)))
 			{
 				return false;
 			}
 		}
-		if (gVersion.ceu().cqh() == DeviceRegistry.GetConfigC().cqh())
+		if (gVersion.GetModel().GetName() == DeviceRegistry.GetConfigC().GetName())
 		{
-			if (gVersion.dpi() <= new System.Version(StringResolver.GetString(534286260)))
+			if (gVersion.GetFirmwareVersion() <= new System.Version(StringResolver.GetString(534286260)))
 			{
 				return false;
 			}
