@@ -106,7 +106,7 @@ internal static class EnvelopeSender
 		{
 			NamedItem item = new NamedItem(r.ReadInt32());
 			item.Text = r.ReadString();
-			binding.dkb().Add(item);
+			binding.GetItems().Add(item);
 			return true;
 		});
 	}
@@ -126,13 +126,13 @@ internal static class EnvelopeSender
 	/// <summary>Adds an analog item to the channel source.</summary>
 	public static bool DeserializeItem(byte version, byte[] record, ChannelSource source)
 	{
-		return Read(version, record, source, r => { source.dks().Add(ReadItem<AnalogSourceItem>(r)); return true; });
+		return Read(version, record, source, r => { source.GetAnalogSources().Add(ReadItem<AnalogSourceItem>(r)); return true; });
 	}
 
 	/// <summary>Adds a message to the channel source.</summary>
 	public static bool DeserializeMessage(byte version, byte[] record, ChannelSource source)
 	{
-		return Read(version, record, source, r => { source.dku().Add(ReadItem<Message2>(r)); return true; });
+		return Read(version, record, source, r => { source.GetMessages().Add(ReadItem<Message2>(r)); return true; });
 	}
 
 	/// <summary>Adds a source item to the analog or the digital list.</summary>
@@ -140,19 +140,19 @@ internal static class EnvelopeSender
 	{
 		return Read(version, record, buffer, r =>
 		{
-			(signalType == SignalTypes.Analog ? buffer.dlm() : buffer.dlo()).Add(ReadItem<DigitalSourceItem>(r));
+			(signalType == SignalTypes.Analog ? buffer.GetAnalogItems() : buffer.GetItems()).Add(ReadItem<DigitalSourceItem>(r));
 			return true;
 		});
 	}
 
 	public static bool Deserialize(byte version, byte[] record, Forwarder forwarder)
 	{
-		return Read(version, record, forwarder, r => { forwarder.dkl().Add(ReadItem<Bundle>(r)); return true; });
+		return Read(version, record, forwarder, r => { forwarder.GetItems().Add(ReadItem<Bundle>(r)); return true; });
 	}
 
 	public static bool Deserialize(byte version, byte[] record, ScheduleCollection schedules)
 	{
-		return Read(version, record, schedules, r => { schedules.dqq().Add(ReadItem<Bundle2>(r)); return true; });
+		return Read(version, record, schedules, r => { schedules.GetItems().Add(ReadItem<Bundle2>(r)); return true; });
 	}
 
 	/// <summary>Adds a zone.</summary>

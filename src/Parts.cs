@@ -140,7 +140,7 @@ public sealed class Binding
 		this.textLength = textLength;
 	}
 
-	public List<NamedItem> dkb()
+	public List<NamedItem> GetItems()
 	{
 		return items;
 	}
@@ -243,16 +243,6 @@ public sealed class ChannelSource : MemoryArea
 	{
 	}
 
-	public List<AnalogSourceItem> dks()
-	{
-		return analogItems;
-	}
-
-	public List<Message2> dku()
-	{
-		return messages;
-	}
-
 	public List<Message2> GetMessages()
 	{
 		return messages;
@@ -286,14 +276,9 @@ public abstract class BufferBase : MemoryArea
 		SetSize(size);
 	}
 
-	public List<DigitalSourceItem> dlm()
+	public List<DigitalSourceItem> GetAnalogItems()
 	{
 		return analogItems;
-	}
-
-	public List<DigitalSourceItem> dlo()
-	{
-		return digitalItems;
 	}
 
 	public List<DigitalSourceItem> GetItems()
@@ -322,11 +307,6 @@ public sealed class Forwarder : MemoryArea
 	{
 	}
 
-	public List<Bundle> dkl()
-	{
-		return bundles;
-	}
-
 	public List<Bundle> GetItems()
 	{
 		return bundles;
@@ -340,11 +320,6 @@ public sealed class ScheduleCollection : MemoryArea
 
 	public ScheduleCollection(string name, int address, int size) : base(name, address, size)
 	{
-	}
-
-	public List<Bundle2> dqq()
-	{
-		return bundles;
 	}
 
 	public List<Bundle2> GetItems()
@@ -465,11 +440,6 @@ public sealed class LinkComponent
 		team.SetRules(this);
 		teams.Add(team);
 		return true;
-	}
-
-	public List<Team> dmh()
-	{
-		return teams;
 	}
 
 	public List<Team> GetItems()

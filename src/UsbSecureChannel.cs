@@ -763,7 +763,7 @@ internal static class UsbSecureChannel
 	private static bool UserRequestCommand(DeviceConfig config, Binding binding, ProUSB usb)
 	{
 		byte[] numArray;
-		List<NamedItem> items = binding.dkb();
+		List<NamedItem> items = binding.GetItems();
 		if (items.Count > 0)
 		{
 			foreach (NamedItem namedItem in items)
@@ -824,7 +824,7 @@ internal static class UsbSecureChannel
 		numArray = PacketBuilder.Build(FrameKind.Channel, num, numArray1);
 		if (UsbSecureChannel.UserTransmit(numArray, usb))
 		{
-			foreach (AnalogSourceItem analogItem in channelSource.dks())
+			foreach (AnalogSourceItem analogItem in channelSource.GetAnalogSources())
 			{
 				numArray1 = Serializer.Serialize(config.Registry.Version, analogItem);
 				numArray = PacketBuilder.Build(FrameKind.ChannelAnalogItem, config.Registry.Version, numArray1);
@@ -834,7 +834,7 @@ internal static class UsbSecureChannel
 				}
 				return false;
 			}
-			foreach (Message2 message in channelSource.dku())
+			foreach (Message2 message in channelSource.GetMessages())
 			{
 				numArray1 = Serializer.Serialize(config.Registry.Version, message);
 				numArray = PacketBuilder.Build(FrameKind.ChannelMessage, config.Registry.Version, numArray1);
@@ -853,7 +853,7 @@ internal static class UsbSecureChannel
 	{
 		byte[] numArray;
 		byte[] _eOT;
-		foreach (DigitalSourceItem sourceItem in bufferBase.dlm())
+		foreach (DigitalSourceItem sourceItem in bufferBase.GetAnalogItems())
 		{
 			numArray = Serializer.Serialize(config.Registry.Version, sourceItem);
 			_eOT = PacketBuilder.Build(FrameKind.AnalogSource, config.Registry.Version, numArray);
@@ -862,7 +862,7 @@ internal static class UsbSecureChannel
 				return false;
 			}
 		}
-		foreach (DigitalSourceItem sourceItem in bufferBase.dlo())
+		foreach (DigitalSourceItem sourceItem in bufferBase.GetItems())
 		{
 			numArray = Serializer.Serialize(config.Registry.Version, sourceItem);
 			_eOT = PacketBuilder.Build(FrameKind.DigitalSource, config.Registry.Version, numArray);
@@ -876,7 +876,7 @@ internal static class UsbSecureChannel
 
 	private static bool UserRequestCommand(DeviceConfig config, Forwarder forwarder, ProUSB usb)
 	{
-		foreach (Bundle bundle in forwarder.dkl())
+		foreach (Bundle bundle in forwarder.GetItems())
 		{
 			byte[] numArray = Serializer.Serialize(config.Registry.Version, bundle);
 			byte[] _eOT = PacketBuilder.Build(FrameKind.Forwarder, config.Registry.Version, numArray);
@@ -925,7 +925,7 @@ internal static class UsbSecureChannel
 
 	private static bool UserRequestCommand(DeviceConfig config, LinkComponent linkComponent, ProUSB usb)
 	{
-		foreach (Team team in linkComponent.dmh())
+		foreach (Team team in linkComponent.GetItems())
 		{
 			byte[] numArray = Serializer.Serialize(config.Registry.Version, team);
 			byte[] _eOT = PacketBuilder.Build(FrameKind.Team, config.Registry.Version, numArray);
@@ -946,7 +946,7 @@ internal static class UsbSecureChannel
 
 	private static bool UserRequestCommand(DeviceConfig config, ScheduleCollection schedules, ProUSB usb)
 	{
-		foreach (Bundle2 bundle in schedules.dqq())
+		foreach (Bundle2 bundle in schedules.GetItems())
 		{
 			byte[] numArray = Serializer.Serialize(config.Registry.Version, bundle);
 			byte[] _eOT = PacketBuilder.Build(FrameKind.Schedule, config.Registry.Version, numArray);

@@ -103,7 +103,7 @@ public class TeamTests
 		Assert.Null(second.Name);
 		Assert.True(second.TrySetName("Rescue"));
 		Assert.False(groups.Add(new Team()));
-		Assert.Equal(2, groups.dmh().Count);
+		Assert.Equal(2, groups.GetItems().Count);
 	}
 }
 

@@ -48,7 +48,7 @@ public class RadioFormatTests
 
 		Binding binding = new Binding(4, 8);
 		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, new NamedItem(7) { Text = "Key" }), binding));
-		Assert.Equal("Key", binding.dkb().Single(i => i.ID == 7).Text);
+		Assert.Equal("Key", binding.GetItems().Single(i => i.ID == 7).Text);
 
 		AlarmSettings alarms = new AlarmSettings();
 		alarms.SetData(new byte[] { 1, 2, 3 });
@@ -61,22 +61,22 @@ public class RadioFormatTests
 		Assert.False(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, source), new ChannelSource("Sources", 0x1000, 0x400)));
 		Assert.True(EnvelopeSender.DeserializeItem(Version, Serializer.Serialize(Version, new AnalogSourceItem { ID = 4, Name = "A" }), source));
 		Assert.True(EnvelopeSender.DeserializeMessage(Version, Serializer.Serialize(Version, new Message2 { ID = 5, Name = "M" }), source));
-		Assert.Equal("A", source.dks().Single().Name);
-		Assert.Equal(5, source.dku().Single().ID);
+		Assert.Equal("A", source.GetAnalogSources().Single().Name);
+		Assert.Equal(5, source.GetMessages().Single().ID);
 
 		TestBuffer buffer = new TestBuffer();
 		byte[] sourceItem = Serializer.Serialize(Version, new DigitalSourceItem { ID = 6, Name = "D" });
 		Assert.True(EnvelopeSender.Deserialize(Version, sourceItem, SignalTypes.Digital, buffer));
-		Assert.Empty(buffer.dlm());
-		Assert.Equal("D", buffer.dlo().Single().Name);
+		Assert.Empty(buffer.GetAnalogItems());
+		Assert.Equal("D", buffer.GetItems().Single().Name);
 
 		Forwarder forwarder = new Forwarder("Forwarding", 0, 0);
 		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, new Bundle { ID = 1, Name = "B" }), forwarder));
-		Assert.Equal("B", forwarder.dkl().Single().Name);
+		Assert.Equal("B", forwarder.GetItems().Single().Name);
 
 		ScheduleCollection schedules = new ScheduleCollection("Schedule", 0, 0);
 		Assert.True(EnvelopeSender.Deserialize(Version, Serializer.Serialize(Version, new Bundle2 { ID = 2, Name = "S" }), schedules));
-		Assert.Equal(2, schedules.dqq().Single().ID);
+		Assert.Equal(2, schedules.GetItems().Single().ID);
 
 		Cache cache = new Cache();
 		cache.GetItems().Add(new PolarityItem { ID = 3, Name = "P" });
@@ -122,7 +122,7 @@ public class RadioFormatTests
 		LinkComponent teams = new LinkComponent("Groups", 1, 3);
 		byte[] record = Serializer.Serialize(Version, team);
 		Assert.True(EnvelopeSender.Deserialize(Version, record, teams));
-		Team teamRead = teams.dmh().Single();
+		Team teamRead = teams.GetItems().Single();
 		Assert.Equal("Fire", teamRead.Name);
 		Assert.Equal(2, teamRead.GetPriority());
 		Assert.True(teamRead.HasMember(9));
