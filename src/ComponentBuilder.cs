@@ -80,12 +80,12 @@ sealed partial class ComponentBuilder : DeviceConfig
             this.tableLayout = new TableLayout(config.Model.QueryValue01(), config.Model.QueryValue02());
             this.Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
             this.Add(new AlarmSettings());
-            this.Add(new ChannelSource(StringTable.GetString(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
-            this.commandSpec = new CommandSpec(StringTable.GetString(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
-            this.Add(new Forwarder(StringTable.GetString(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
-            this.Add(new GroupCollection(this.GetRoot(), StringTable.GetString(1291), StringTable.GetString(1292)));
+            this.Add(new ChannelSource(StringTable.Lookup(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
+            this.commandSpec = new CommandSpec(StringTable.Lookup(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
+            this.Add(new Forwarder(StringTable.Lookup(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
+            this.Add(new GroupCollection(this.GetRoot(), StringTable.Lookup(1291), StringTable.Lookup(1292)));
             this.Add(new Cache());
-            this.Add(new LinkComponent(StringTable.GetString(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
+            this.Add(new LinkComponent(StringTable.Lookup(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
             this.Add(new Bridge(this));
         }
         sealed class CommandSpec : BufferBase

@@ -67,7 +67,7 @@ internal sealed class MainWindow : Form
 		ProUSB usb;
 		if (!UsbSecureChannel.TryOpenDevice(Handle, out usb))
 		{
-			MessageDisplay.Show(this, StringTable.cel(5640));
+			MessageDisplay.Show(this, StringTable.Lookup(5640));
 			return null;
 		}
 		if (!LicenseGate.CheckLicense(this, usb))

@@ -53,12 +53,12 @@ internal sealed partial class PipelineHost : DeviceConfig
             this.tables = new TableSet(config.Model.QueryValue01(), config.Model.QueryValue02());
             this.Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
             this.Add(new AlarmSettings());
-            this.Add(new ChannelSource(StringTable.Get(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
-            this.buffer = new BufferDescriptor(StringTable.Get(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
-            this.Add(new Forwarder(StringTable.Get(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
-            this.Add(new GroupCollection(this.GetRoot(), StringTable.Get(1291), StringTable.Get(1292)));
+            this.Add(new ChannelSource(StringTable.Lookup(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
+            this.buffer = new BufferDescriptor(StringTable.Lookup(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
+            this.Add(new Forwarder(StringTable.Lookup(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
+            this.Add(new GroupCollection(this.GetRoot(), StringTable.Lookup(1291), StringTable.Lookup(1292)));
             this.Add(new Cache());
-            this.Add(new LinkComponent(StringTable.Get(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
+            this.Add(new LinkComponent(StringTable.Lookup(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
         }
 
         internal sealed class BufferDescriptor : BufferBase

@@ -72,16 +72,16 @@ internal sealed partial class SessionHost : DeviceConfig
 			valueTable = new ValueTable(config.Model.QueryValue01(), config.Model.QueryValue02());
 			Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
 			Add(new AlarmSettings());
-			Add(new ChannelSource(StringTable.cel(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
+			Add(new ChannelSource(StringTable.Lookup(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
 			// The value table and this named record are kept in fields and never registered like
 			// the others.
-			namedRecord = new NamedRecord(StringTable.cel(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
-			Add(new Forwarder(StringTable.cel(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
+			namedRecord = new NamedRecord(StringTable.Lookup(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
+			Add(new Forwarder(StringTable.Lookup(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
 			// The group collection takes the components registered so far, so it has to stay after
 			// the earlier registrations.
-			Add(new GroupCollection(GetRoot(), StringTable.cel(1291), StringTable.cel(1292)));
+			Add(new GroupCollection(GetRoot(), StringTable.Lookup(1291), StringTable.Lookup(1292)));
 			Add(new Cache());
-			Add(new LinkComponent(StringTable.cel(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
+			Add(new LinkComponent(StringTable.Lookup(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
 			Add(new AckHandler());
 			// The bridge gets this pipeline itself and is registered last, once everything it may
 			// look up is present.

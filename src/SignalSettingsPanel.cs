@@ -436,65 +436,65 @@ public sealed class SignalSettingsPanel : UserControl
             callSettingTableLayoutPanel.SuspendLayout();
             this.SuspendLayout();
 
-            selfDefineLinkLabel.Text = StringTable.Cel(3598);
-            frequencyCalculatorButton.Text = StringTable.Cel(3599);
+            selfDefineLinkLabel.Text = StringTable.Lookup(3598);
+            frequencyCalculatorButton.Text = StringTable.Lookup(3599);
 
-            signalSetLabel.Text = StringTable.Cel(3618);
-            useCodeCheckBox.Text = StringTable.Cel(3585);
-            otherSideInfoForAnswerLabel.Text = StringTable.Cel(3587);
-            sFrequencyGroupLabel.Text = StringTable.Cel(3588);
-            e_CommunicationZoneLabel.Text = StringTable.Cel(3635);
-            rFC_SpecialModeLabel.Text = StringTable.Cel(3638);
-            specialTransmissionGroupsCheckBox.Text = StringTable.Cel(3632);
-            sFrequencyGroupCheckBox.Text = StringTable.Cel(3633);
+            signalSetLabel.Text = StringTable.Lookup(3618);
+            useCodeCheckBox.Text = StringTable.Lookup(3585);
+            otherSideInfoForAnswerLabel.Text = StringTable.Lookup(3587);
+            sFrequencyGroupLabel.Text = StringTable.Lookup(3588);
+            e_CommunicationZoneLabel.Text = StringTable.Lookup(3635);
+            rFC_SpecialModeLabel.Text = StringTable.Lookup(3638);
+            specialTransmissionGroupsCheckBox.Text = StringTable.Lookup(3632);
+            sFrequencyGroupCheckBox.Text = StringTable.Lookup(3633);
 
-            enableBc9CheckBox.Text = StringTable.Cel(3589);
-            enableBaseMiscriticalityCheckBox.Text = StringTable.Cel(3590);
-            delayRFChangeCheckBox.Text = StringTable.Cel(3651);
-            tenSecondDelayCheckBox.Text = StringTable.Cel(3642);
-            twentySecondDelayCheckBox.Text = StringTable.Cel(3643);
-            mainBaseUAMainFrequencyGroupCheckBox.Text = StringTable.Cel(3625);
+            enableBc9CheckBox.Text = StringTable.Lookup(3589);
+            enableBaseMiscriticalityCheckBox.Text = StringTable.Lookup(3590);
+            delayRFChangeCheckBox.Text = StringTable.Lookup(3651);
+            tenSecondDelayCheckBox.Text = StringTable.Lookup(3642);
+            twentySecondDelayCheckBox.Text = StringTable.Lookup(3643);
+            mainBaseUAMainFrequencyGroupCheckBox.Text = StringTable.Lookup(3625);
             if (GetSignalTypes() == SignalTypes.Digital
                 && _baseSystemInfo.IsFeature03()
                 && _baseSystemInfo.SupportsCouplingFlag())
             {
-                baseUaFrequencyGroupLabel.Text = StringTable.Cel(3626);
+                baseUaFrequencyGroupLabel.Text = StringTable.Lookup(3626);
             }
             else
             {
-                baseUaFrequencyGroupLabel.Text = StringTable.Cel(3584);
+                baseUaFrequencyGroupLabel.Text = StringTable.Lookup(3584);
             }
-            slaveRevertIdleDelayCheckBox.Text = StringTable.Cel(3627);
-            subMaintainsCallHoldCheckBox.Text = StringTable.Cel(3628);
-            callSequenceLabel.Text = StringTable.Cel(3591);
-            sourceFrequencyLabel.Text = StringTable.Cel(3592);
-            speechRainSegregationLabel.Text = StringTable.Cel(3640);
-            slaveStationNumberingLabel.Text = StringTable.Cel(3645);
-            boLianStaCallLabel.Text = StringTable.Cel(3593);
-            callingAnswerHandOverToRfLabel.Text = StringTable.Cel(3594);
-            slaveStationNumberingLabel2.Text = StringTable.Cel(3646);
+            slaveRevertIdleDelayCheckBox.Text = StringTable.Lookup(3627);
+            subMaintainsCallHoldCheckBox.Text = StringTable.Lookup(3628);
+            callSequenceLabel.Text = StringTable.Lookup(3591);
+            sourceFrequencyLabel.Text = StringTable.Lookup(3592);
+            speechRainSegregationLabel.Text = StringTable.Lookup(3640);
+            slaveStationNumberingLabel.Text = StringTable.Lookup(3645);
+            boLianStaCallLabel.Text = StringTable.Lookup(3593);
+            callingAnswerHandOverToRfLabel.Text = StringTable.Lookup(3594);
+            slaveStationNumberingLabel2.Text = StringTable.Lookup(3646);
 
-            directCommunicationCheckBox.Text = StringTable.Cel(3595);
-            availableRainCheckBox.Text = StringTable.Cel(3596);
-            airModeSwitchCheckBox.Text = StringTable.Cel(3597);
-            switchAirSignalCheckBox.Text = StringTable.Cel(3650);
-            rFLabel.Text = StringTable.Cel(3600);
-            e_RFLabel.Text = StringTable.Cel(3601);
-            terminalTypeLabel.Text = StringTable.Cel(3641);
-            terminalTypeLabel2.Text = StringTable.Cel(3645);
-            rFTFrquencyGroupLabel.Text = StringTable.Cel(3602);
-            rFRFrquencyGroupLabel.Text = StringTable.Cel(3603);
-            rTFrquencyGroupLabel.Text = StringTable.Cel(3604);
-            eqpFrquencyGroupLabel.Text = StringTable.Cel(3605);
-            sourceDigitalFrequencyLabel.Text = StringTable.Cel(3606);
-            callFrequencyLabel.Text = StringTable.Cel(3607);
-            usedInPTTLabel.Text = StringTable.Cel(3608);
-            callingBroadCastSpecialModeLabel.Text = StringTable.Cel(3634);
-            showDisChannelSignalCheckBox.Text = StringTable.Cel(3652);
+            directCommunicationCheckBox.Text = StringTable.Lookup(3595);
+            availableRainCheckBox.Text = StringTable.Lookup(3596);
+            airModeSwitchCheckBox.Text = StringTable.Lookup(3597);
+            switchAirSignalCheckBox.Text = StringTable.Lookup(3650);
+            rFLabel.Text = StringTable.Lookup(3600);
+            e_RFLabel.Text = StringTable.Lookup(3601);
+            terminalTypeLabel.Text = StringTable.Lookup(3641);
+            terminalTypeLabel2.Text = StringTable.Lookup(3645);
+            rFTFrquencyGroupLabel.Text = StringTable.Lookup(3602);
+            rFRFrquencyGroupLabel.Text = StringTable.Lookup(3603);
+            rTFrquencyGroupLabel.Text = StringTable.Lookup(3604);
+            eqpFrquencyGroupLabel.Text = StringTable.Lookup(3605);
+            sourceDigitalFrequencyLabel.Text = StringTable.Lookup(3606);
+            callFrequencyLabel.Text = StringTable.Lookup(3607);
+            usedInPTTLabel.Text = StringTable.Lookup(3608);
+            callingBroadCastSpecialModeLabel.Text = StringTable.Lookup(3634);
+            showDisChannelSignalCheckBox.Text = StringTable.Lookup(3652);
 
             #region 下拉菜单
 
-            string defaultName = StringTable.Cel(3609);
+            string defaultName = StringTable.Lookup(3609);
             string displayMember = StringResolver.GetString(534302021);
             string valueMember = StringResolver.GetString(534302064);
 
@@ -517,13 +517,13 @@ public sealed class SignalSettingsPanel : UserControl
                 }
                 else
                 {
-                    multipleFrequenciesComboBoxItems = new Object[] { StringTable.Cel(3636), StringTable.Cel(3637) };
+                    multipleFrequenciesComboBoxItems = new Object[] { StringTable.Lookup(3636), StringTable.Lookup(3637) };
                 }
 
                 multipleFrequenciesComboBox.Items.AddRange(multipleFrequenciesComboBoxItems);
             }
 
-            this.signalTypeComboBox.Items.AddRange(new Object[] { defaultName, StringTable.Cel(3639) });
+            this.signalTypeComboBox.Items.AddRange(new Object[] { defaultName, StringTable.Lookup(3639) });
             if (_baseSignalInfo.SupportsSpecialMode())
             {
                 // The lists are cleared first because the catalog items are re-added. When
@@ -556,8 +556,8 @@ public sealed class SignalSettingsPanel : UserControl
             this.terminalTypeComboBox.DisplayMember = displayMember;
             this.terminalTypeComboBox.ValueMember = valueMember;
 
-            this.directCallingComboBox.Items.AddRange(new Object[] { StringTable.Cel(3610), StringTable.Cel(3611), StringTable.Cel(3612) });
-            this.rFC_DirectComboBox.Items.AddRange(new Object[] { StringTable.Cel(3610), StringTable.Cel(3611), StringTable.Cel(3612) });
+            this.directCallingComboBox.Items.AddRange(new Object[] { StringTable.Lookup(3610), StringTable.Lookup(3611), StringTable.Lookup(3612) });
+            this.rFC_DirectComboBox.Items.AddRange(new Object[] { StringTable.Lookup(3610), StringTable.Lookup(3611), StringTable.Lookup(3612) });
 
             _defaultBundle = new Bundle();
             _defaultBundle.ID = Bundle.DefaultId();
@@ -566,7 +566,7 @@ public sealed class SignalSettingsPanel : UserControl
             this.callingAnswerHandOverToRfComboBox.DisplayMember = displayMember;
             this.callingAnswerHandOverToRfComboBox.ValueMember = valueMember;
 
-            this.trafficZonePttComboBox.Items.AddRange(new Object[] { StringTable.Cel(3647), StringTable.Cel(3648), StringTable.Cel(3649) });
+            this.trafficZonePttComboBox.Items.AddRange(new Object[] { StringTable.Lookup(3647), StringTable.Lookup(3648), StringTable.Lookup(3649) });
 
             // The digital placeholder comes from the profile's factory, so it has the same shape
             // as the real source items, with its id and name then overwritten.
@@ -584,7 +584,7 @@ public sealed class SignalSettingsPanel : UserControl
             this.rTFrquencyGroupComboBox.DisplayMember = displayMember;
             this.rTFrquencyGroupComboBox.ValueMember = valueMember;
 
-            this.eqpFrquencyGroupComboBox.Items.AddRange(new Object[] { StringTable.Cel(3613), StringTable.Cel(3614) });
+            this.eqpFrquencyGroupComboBox.Items.AddRange(new Object[] { StringTable.Lookup(3613), StringTable.Lookup(3614) });
 
             this.callingBroadCastSpecialModeComboBox.DisplayMember = displayMember;
             this.callingBroadCastSpecialModeComboBox.ValueMember = valueMember;
@@ -669,7 +669,7 @@ public sealed class SignalSettingsPanel : UserControl
         else
         {
             sourceDigitalFrequencyNumericUpDown.Maximum = new decimal(510);
-            sourceDigitalFrequencyNumericUpDown.MaximumText = StringTable.Cel(3655);
+            sourceDigitalFrequencyNumericUpDown.MaximumText = StringTable.Lookup(3655);
         }
 
         usedInPTTComboBox.DisplayMember = StringResolver.GetString(534304367);
@@ -726,14 +726,14 @@ public sealed class SignalSettingsPanel : UserControl
         _lookupEntryList.Clear();
         if (GetSignalTypes() == SignalTypes.Digital)
         {
-            _lookupEntryList.Add(new LookupEntry(0, StringTable.Cel(3615)));
+            _lookupEntryList.Add(new LookupEntry(0, StringTable.Lookup(3615)));
             // Entry 1 is left out in digital mode when the main base group is checked. A stored
             // value of 1 then finds no match, and the fallback selects entry 0.
             if (!_baseSystemInfo.SupportsMainBaseUAMainFrequencyGroup() || !mainBaseUAMainFrequencyGroupCheckBox.Checked)
             {
-                _lookupEntryList.Add(new LookupEntry(1, StringTable.Cel(3616)));
+                _lookupEntryList.Add(new LookupEntry(1, StringTable.Lookup(3616)));
             }
-            _lookupEntryList.Add(new LookupEntry(2, StringTable.Cel(3617)));
+            _lookupEntryList.Add(new LookupEntry(2, StringTable.Lookup(3617)));
         }
         else
         {
@@ -741,10 +741,10 @@ public sealed class SignalSettingsPanel : UserControl
             {
                 // In analog mode entry 0 exists only with special mode support. Without it the
                 // list starts at 1.
-                _lookupEntryList.Add(new LookupEntry(0, StringTable.Cel(3656)));
+                _lookupEntryList.Add(new LookupEntry(0, StringTable.Lookup(3656)));
             }
-            _lookupEntryList.Add(new LookupEntry(1, StringTable.Cel(3616)));
-            _lookupEntryList.Add(new LookupEntry(2, StringTable.Cel(3617)));
+            _lookupEntryList.Add(new LookupEntry(1, StringTable.Lookup(3616)));
+            _lookupEntryList.Add(new LookupEntry(2, StringTable.Lookup(3617)));
         }
 
         // The same list instance is reassigned after being cleared and refilled. Refresh forces

@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 
 /// <summary>
-/// The program's numbered texts, read once from StringTable.txt (one "number=text" a line). The files call the one
-/// lookup under several names.
+/// The program's numbered texts, read once from StringTable.txt (one "number=text" a line).
 /// </summary>
 internal static class StringTable
 {
@@ -30,25 +29,5 @@ internal static class StringTable
 			texts = loaded;
 		}
 		return texts[id];
-	}
-
-	public static string Cel(int id)
-	{
-		return Lookup(id);
-	}
-
-	public static string cel(int id)
-	{
-		return Lookup(id);
-	}
-
-	public static string Get(int id)
-	{
-		return Lookup(id);
-	}
-
-	public static string GetString(int id)
-	{
-		return Lookup(id);
 	}
 }

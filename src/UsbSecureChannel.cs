@@ -505,7 +505,7 @@ internal static class UsbSecureChannel
 			byte[] numArray;
 			if (!UsbSecureChannel.USB_SendCommand(usb, true, out numArray))
 			{
-				MessageDisplay.Show(form, StringTable.cel(5640));
+				MessageDisplay.Show(form, StringTable.Lookup(5640));
 				return false;
 			}
 			if (numArray.Length == 1 && numArray[0] == FrameMarkers.EndOfSession())
@@ -513,10 +513,10 @@ internal static class UsbSecureChannel
 				StatusLog.SessionDone();
 				if (config.Pipeline.TakeOver(component))
 				{
-					MessageDisplay.Show(form, StringTable.cel(5634));
+					MessageDisplay.Show(form, StringTable.Lookup(5634));
 					return true;
 				}
-				MessageDisplay.Show(form, StringTable.cel(5650), StringTable.cel(5654));
+				MessageDisplay.Show(form, StringTable.Lookup(5650), StringTable.Lookup(5654));
 				return false;
 			}
 			if (!UsbSecureChannel.DispatchFrame(numArray, component))
@@ -527,11 +527,11 @@ internal static class UsbSecureChannel
 			{
 				continue;
 			}
-			MessageDisplay.Show(form, StringTable.cel(5640));
+			MessageDisplay.Show(form, StringTable.Lookup(5640));
 			return false;
 		}
 		UsbSecureChannel.SendResetFrame(usb);
-		MessageDisplay.Show(form, StringTable.cel(5654));
+		MessageDisplay.Show(form, StringTable.Lookup(5654));
 		return false;
 	}
 
@@ -1124,7 +1124,7 @@ internal static class UsbSecureChannel
 		if (UsbSecureChannel.SendQueryFrame(usb))
 		{
 			StatusLog.SessionDone();
-			MessageDisplay.Show(form, StringTable.cel(5632));
+			MessageDisplay.Show(form, StringTable.Lookup(5632));
 			return true;
 		}
 		return false;
@@ -1166,7 +1166,7 @@ internal static class UsbSecureChannel
 			}
 		}
 		UsbSecureChannel.SendQueryFrame(usb);
-		MessageDisplay.Show(form, StringTable.cel(5632));
+		MessageDisplay.Show(form, StringTable.Lookup(5632));
 		return true;
 	}
 

@@ -166,8 +166,7 @@ public class RadioFormatTests
 	[Fact]
 	public void TheTextsComeFromTheDataFile()
 	{
-		Assert.Equal("The radio does not answer.", StringTable.cel(5640));
-		Assert.Same(StringTable.Lookup(1291), StringTable.Get(1291));
+		Assert.Equal("The radio does not answer.", StringTable.Lookup(5640));
 		Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => StringTable.Lookup(1));
 	}
 }
