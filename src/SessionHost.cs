@@ -2,7 +2,7 @@ internal sealed partial class SessionHost : DeviceConfig
 {
 	private HandlerRegistry handlerRegistry;
 
-	private eu model;
+	private RadioModel model;
 
 	private HandlerPipeline pipeline;
 
@@ -15,9 +15,9 @@ internal sealed partial class SessionHost : DeviceConfig
 	public SessionHost(HostOptions options, bool activate)
 	{
 		handlerRegistry = new HandlerRegistry();
-		model = new eu();
+		model = new RadioModel();
 		pipeline = new HandlerPipeline(this, options);
-		registry = new ez();
+		registry = new SessionRegistry();
 		if (activate)
 		{
 			// Runs last, because the pipeline constructor reads Model through the config and needs
@@ -51,7 +51,7 @@ internal sealed partial class SessionHost : DeviceConfig
 
 	private sealed partial class HandlerPipeline : ComponentBase
 	{
-		private ey marker;
+		private SessionMarker marker;
 
 		private ValueTable valueTable;
 
@@ -66,7 +66,7 @@ internal sealed partial class SessionHost : DeviceConfig
 			Add(config);
 			Add(new ErrorSink(DeviceRegistry.GetConfigC()));
 			GetHost().Configure(options);
-			Add((ComponentMarker)new ey());
+			Add((ComponentMarker)new SessionMarker());
 			// Table sizes come from the model, so the model must be constructed before this
 			// pipeline.
 			valueTable = new ValueTable(config.Model.QueryValue01(), config.Model.QueryValue02());
@@ -160,11 +160,11 @@ internal sealed partial class SessionHost : DeviceConfig
 		/// Every policy and feature set is static, so all SessionHost instances share one set of
 		/// objects.
 		/// </summary>
-		private static fh fhInstance = new fh();
+		private static AreaRules areaRules = new AreaRules();
 
 		private static PermissivePolicy permissivePolicy = new PermissivePolicy();
 
-		private static ff ffInstance = new ff();
+		private static TableConditions tableConditions = new TableConditions();
 
 		private static LinkedQueue linkedQueue = new LinkedQueue();
 
@@ -172,17 +172,17 @@ internal sealed partial class SessionHost : DeviceConfig
 
 		private static VisibilityRules visibilityRules = new VisibilityRules();
 
-		private static fb fbInstance = new fb();
+		private static Features features = new Features();
 
-		private static fl flInstance = new fl();
+		private static AllAnalogFeatures allAnalogFeatures = new AllAnalogFeatures();
 
-		private static fd fdInstance = new fd();
+		private static AllDigitalFeatures allDigitalFeatures = new AllDigitalFeatures();
 
 		private static DefaultFlagSet defaultFlagSet = new DefaultFlagSet();
 
 		private static OptionalFeatures optionalFeatures = new OptionalFeatures();
 
-		private static fn fnInstance = new fn();
+		private static EnabledAckTimer enabledAckTimer = new EnabledAckTimer();
 
 		private static EnabledFeatureSet enabledFeatureSet = new EnabledFeatureSet();
 
@@ -369,7 +369,7 @@ internal sealed partial class SessionHost : DeviceConfig
 internal sealed partial class SessionHost
 {
 	/// <summary>This model's memory layout.</summary>
-	private sealed class eu : RadioModelBase
+	private sealed class RadioModel : RadioModelBase
 	{
 		public override int QueryValue01() { return 5; }
 		public override int QueryValue02() { return 3; }
@@ -388,9 +388,9 @@ internal sealed partial class SessionHost
 		public override int QueryValue15() { return 32; }
 	}
 
-	private sealed class ez : IRegistry
+	private sealed class SessionRegistry : IRegistry
 	{
-		public ez() : base(4)
+		public SessionRegistry() : base(4)
 		{
 		}
 	}
@@ -401,7 +401,7 @@ internal sealed partial class SessionHost
 
 		public override BufferBase DigitalSources => namedRecord;
 
-		internal sealed class ey : ComponentMarker
+		internal sealed class SessionMarker : ComponentMarker
 		{
 		}
 	}
@@ -412,34 +412,34 @@ internal sealed partial class SessionHost
 
 		public override FeatureSetBase BridgeRules => enabledFeatureSet;
 
-		public override DefaultTimer AckTimer => fnInstance;
+		public override DefaultTimer AckTimer => enabledAckTimer;
 
-		public override AnalogFeatureSet AnalogFeatures => flInstance;
+		public override AnalogFeatureSet AnalogFeatures => allAnalogFeatures;
 
-		public override DigitalFeatureSet DigitalFeatures => fdInstance;
+		public override DigitalFeatureSet DigitalFeatures => allDigitalFeatures;
 
-		internal sealed class fh : Token
+		internal sealed class AreaRules : Token
 		{
 		}
 
-		internal sealed class ff : Condition
+		internal sealed class TableConditions : Condition
 		{
 		}
 
-		internal sealed class fb : FeatureFlags
+		internal sealed class Features : FeatureFlags
 		{
 		}
 
-		internal sealed class fl : AnalogFeatureSet
+		internal sealed class AllAnalogFeatures : AnalogFeatureSet
 		{
-			public fl() : base(true)
+			public AllAnalogFeatures() : base(true)
 			{
 			}
 		}
 
-		internal sealed class fd : DigitalFeatureSet
+		internal sealed class AllDigitalFeatures : DigitalFeatureSet
 		{
-			public fd() : base(true)
+			public AllDigitalFeatures() : base(true)
 			{
 			}
 		}
@@ -447,7 +447,7 @@ internal sealed partial class SessionHost
 		/// <summary>
 		/// This model has the acknowledgement handler.
 		/// </summary>
-		internal sealed class fn : DefaultTimer
+		internal sealed class EnabledAckTimer : DefaultTimer
 		{
 			public override bool IsEnabled()
 			{
