@@ -5,23 +5,23 @@ internal static class Ascii85Decoder
 {
 	private static readonly uint[] powers = new uint[5] { 85u * 85u * 85u * 85u, 85u * 85u * 85u, 85u * 85u, 85u, 1u };
 
-	public static byte[] Decode(string A_0)
+	public static byte[] Decode(string text)
 	{
-		if (A_0 == null)
+		if (text == null)
 		{
 			throw new Exception();
 		}
-		MemoryStream memoryStream = new MemoryStream(A_0.Length * 4 / 5);
+		MemoryStream memoryStream = new MemoryStream(text.Length * 4 / 5);
 		try
 		{
 			int num = 0;
-			uint A_ = 0u;
-			for (int num4 = 0; num4 < A_0.Length; num4++)
+			uint group = 0u;
+			for (int index = 0; index < text.Length; index++)
 			{
-				char c = A_0[num4];
+				char c = text[index];
 				if (c == 'z' && num == 0)
 				{
-					WriteGroup(memoryStream, A_, 0);
+					WriteGroup(memoryStream, group, 0);
 				}
 				else
 				{
@@ -29,13 +29,13 @@ internal static class Ascii85Decoder
 					{
 						throw new Exception();
 					}
-					A_ = checked(A_ + (uint)(powers[num] * (long)(c - 33)));
+					group = checked(group + (uint)(powers[num] * (c - 33)));
 					num++;
 					if (num == 5)
 					{
-						WriteGroup(memoryStream, A_, 0);
+						WriteGroup(memoryStream, group, 0);
 						num = 0;
-						A_ = 0u;
+						group = 0u;
 					}
 				}
 			}
@@ -47,34 +47,34 @@ internal static class Ascii85Decoder
 			{
 				for (int i = num; i < 5; i++)
 				{
-					A_ = checked(A_ + 84u * powers[i]);
+					group = checked(group + 84u * powers[i]);
 				}
-				WriteGroup(memoryStream, A_, 5 - num);
+				WriteGroup(memoryStream, group, 5 - num);
 			}
 			return memoryStream.ToArray();
 		}
 		finally
 		{
-			((IDisposable)memoryStream).Dispose();
+			memoryStream.Dispose();
 		}
 	}
 
-	private static void WriteGroup(Stream A_0, uint A_1, int A_2)
+	private static void WriteGroup(Stream stream, uint group, int padding)
 	{
-		A_0.WriteByte((byte)(A_1 >> 24));
-		if (A_2 == 3)
+		stream.WriteByte((byte)(group >> 24));
+		if (padding == 3)
 		{
 			return;
 		}
-		A_0.WriteByte((byte)(A_1 >> 16 & 0xFF));
-		if (A_2 == 2)
+		stream.WriteByte((byte)(group >> 16 & 0xFF));
+		if (padding == 2)
 		{
 			return;
 		}
-		A_0.WriteByte((byte)(A_1 >> 8 & 0xFF));
-		if (A_2 != 1)
+		stream.WriteByte((byte)(group >> 8 & 0xFF));
+		if (padding != 1)
 		{
-			A_0.WriteByte((byte)(A_1 & 0xFF));
+			stream.WriteByte((byte)(group & 0xFF));
 		}
 	}
 }

@@ -15,9 +15,9 @@ public sealed class StatusFlags
 		return flag;
 	}
 
-	public void SetFlag(bool A_0)
+	public void SetFlag(bool value)
 	{
-		flag = A_0;
+		flag = value;
 	}
 
 	public int GetCount()
@@ -25,8 +25,8 @@ public sealed class StatusFlags
 		return count;
 	}
 
-	public void SetCount(int A_0)
+	public void SetCount(int value)
 	{
-		count = A_0;
+		count = value;
 	}
 }
