@@ -188,7 +188,7 @@ sealed partial class ComponentBuilder : DeviceConfig
         sealed class PermissiveRules : CapabilityBase
         {
             [SpecialName]
-            public override bool PermitsLimit01()
+            public override bool HasAlarmSettings()
             {
                 return true;
             }
@@ -342,7 +342,7 @@ sealed partial class ComponentBuilder : DeviceConfig
         sealed class OpenAccessRule : FeatureSetBase
         {
             [SpecialName]
-            public override bool AllowsPolicy01()
+            public override bool HasBridge()
             {
                 return true;
             }

@@ -334,7 +334,7 @@ internal sealed partial class ProtocolSession : DeviceConfig {
         /// Every limit check passes for this model, so no limit below is enforced here.
         /// </summary>
         internal sealed class PermissiveLimitSet : CapabilityBase {
-            public override bool PermitsLimit01() {
+            public override bool HasAlarmSettings() {
                 return true;
             }
 
@@ -452,7 +452,7 @@ internal sealed partial class ProtocolSession : DeviceConfig {
         }
 
         internal sealed class AllowAllPolicy : FeatureSetBase {
-            public override bool AllowsPolicy01() {
+            public override bool HasBridge() {
                 return true;
             }
         }
@@ -461,7 +461,7 @@ internal sealed partial class ProtocolSession : DeviceConfig {
         /// All three limit checks pass for this model.
         /// </summary>
         internal sealed class AllowAllLimits : LimitBase {
-            public override bool AllowsLimit01() {
+            public override bool HasStatusFlags() {
                 return true;
             }
 
@@ -482,7 +482,7 @@ internal sealed partial class ProtocolSession : DeviceConfig {
         }
 
         internal sealed class DefaultFlagSet : DefaultFlagBase {
-            public override bool DefaultsFlag01() {
+            public override bool HasSchedule() {
                 return true;
             }
 

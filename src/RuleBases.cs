@@ -130,7 +130,7 @@ public class FlagRuleBase
 /// <summary>The limits of the alarm settings; each is off until a model turns it on.</summary>
 public class CapabilityBase
 {
-	public virtual bool PermitsLimit01()
+	public virtual bool HasAlarmSettings()
 	{
 		return false;
 	}
@@ -361,7 +361,7 @@ public class BoolCapability
 /// <summary>Whether a model has the bridge part.</summary>
 public class FeatureSetBase
 {
-	public virtual bool AllowsPolicy01()
+	public virtual bool HasBridge()
 	{
 		return false;
 	}
@@ -370,7 +370,7 @@ public class FeatureSetBase
 /// <summary>Whether a model has the status flags part, and its other limits.</summary>
 public class LimitBase
 {
-	public virtual bool AllowsLimit01()
+	public virtual bool HasStatusFlags()
 	{
 		return false;
 	}
@@ -389,7 +389,7 @@ public class LimitBase
 /// <summary>Whether a model has the schedule part, and its other defaults.</summary>
 public class DefaultFlagBase
 {
-	public virtual bool DefaultsFlag01()
+	public virtual bool HasSchedule()
 	{
 		return false;
 	}

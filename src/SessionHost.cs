@@ -259,7 +259,7 @@ internal sealed partial class SessionHost : DeviceConfig
 		/// </summary>
 		internal sealed class FullAccessPolicy : CapabilityBase
 		{
-			public override bool PermitsLimit01() { return true; }
+			public override bool HasAlarmSettings() { return true; }
 
 			public override bool PermitsLimit02() { return true; }
 
@@ -316,7 +316,7 @@ internal sealed partial class SessionHost : DeviceConfig
 
 		internal sealed class EnabledFeatureSet : FeatureSetBase
 		{
-			public override bool AllowsPolicy01() { return true; }
+			public override bool HasBridge() { return true; }
 		}
 
 		internal sealed class DefaultFlagSet : Comparer

@@ -1022,7 +1022,7 @@ internal static class UsbSecureChannel
 			return false;
 		}
 		StatusLog.StepDone();
-		if (config.Catalog.AlarmRules.PermitsLimit01())
+		if (config.Catalog.AlarmRules.HasAlarmSettings())
 		{
 			StatusLog.StartStep(StringResolver.GetString(534284653));
 			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Alarms, usb))
@@ -1032,7 +1032,7 @@ internal static class UsbSecureChannel
 			}
 			StatusLog.StepDone();
 		}
-		if (config.Catalog.BridgeRules.AllowsPolicy01() && UsbSecureChannel.IsVersionSupported(version))
+		if (config.Catalog.BridgeRules.HasBridge() && UsbSecureChannel.IsVersionSupported(version))
 		{
 			StatusLog.StartStep(StringResolver.GetString(534284728));
 			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.Bridge, usb))
@@ -1094,7 +1094,7 @@ internal static class UsbSecureChannel
 			return false;
 		}
 		StatusLog.StepDone();
-		if (config.Catalog.StatusLimits.AllowsLimit01())
+		if (config.Catalog.StatusLimits.HasStatusFlags())
 		{
 			StatusLog.StartStep(StringResolver.GetString(534286092));
 			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.StatusFlags, usb))
@@ -1104,7 +1104,7 @@ internal static class UsbSecureChannel
 			}
 			StatusLog.StepDone();
 		}
-		if (config.Catalog.ScheduleDefaults.DefaultsFlag01())
+		if (config.Catalog.ScheduleDefaults.HasSchedule())
 		{
 			StatusLog.StartStep(StringResolver.GetString(534286171));
 			if (!UsbSecureChannel.UserRequestCommand(config, config.Pipeline.PairedBundles, usb))

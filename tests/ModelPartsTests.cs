@@ -191,10 +191,10 @@ public class PipelineTests
 	public void ACatalogWithoutRuleObjectsOpensNoGate()
 	{
 		CatalogBase catalog = new TestConfig().Catalog;
-		Assert.False(catalog.AlarmRules.PermitsLimit01());
-		Assert.False(catalog.BridgeRules.AllowsPolicy01());
+		Assert.False(catalog.AlarmRules.HasAlarmSettings());
+		Assert.False(catalog.BridgeRules.HasBridge());
 		Assert.False(catalog.AckTimer.IsEnabled());
-		Assert.False(catalog.StatusLimits.AllowsLimit01());
-		Assert.False(catalog.ScheduleDefaults.DefaultsFlag01());
+		Assert.False(catalog.StatusLimits.HasStatusFlags());
+		Assert.False(catalog.ScheduleDefaults.HasSchedule());
 	}
 }
