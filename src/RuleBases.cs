@@ -127,7 +127,7 @@ public class FlagRuleBase
 	}
 }
 
-/// <summary>The limits of the alarm settings; each is off until a model turns it on.</summary>
+/// <summary>Whether a model has the alarm settings part, and its limits; each is off until a model turns it on.</summary>
 public class CapabilityBase
 {
 	public virtual bool HasAlarmSettings()
