@@ -77,15 +77,15 @@ sealed partial class ComponentBuilder : DeviceConfig
             this.Add(new ErrorSink(DeviceRegistry.GetConfigF()));
             this.GetHost().Configure(options);
             this.Add(new DeviceMarker());
-            this.tableLayout = new TableLayout(config.Model.QueryValue01(), config.Model.QueryValue02());
+            this.tableLayout = new TableLayout(config.Model.GetCellCount(), config.Model.GetSubCellCount());
             this.Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
             this.Add(new AlarmSettings());
-            this.Add(new ChannelSource(StringTable.Lookup(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
-            this.commandSpec = new CommandSpec(StringTable.Lookup(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
-            this.Add(new Forwarder(StringTable.Lookup(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
+            this.Add(new ChannelSource(StringTable.Lookup(1317), config.Model.GetChannelSourceAddress(), config.Model.GetChannelSourceSize()));
+            this.commandSpec = new CommandSpec(StringTable.Lookup(1287), config.Model.GetDigitalSourcesAddress(), config.Model.GetDigitalSourcesSize());
+            this.Add(new Forwarder(StringTable.Lookup(1289), config.Model.GetForwarderAddress(), config.Model.GetForwarderSize()));
             this.Add(new GroupCollection(this.GetRoot(), StringTable.Lookup(1291), StringTable.Lookup(1292)));
             this.Add(new Cache());
-            this.Add(new LinkComponent(StringTable.Lookup(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
+            this.Add(new LinkComponent(StringTable.Lookup(1294), config.Model.GetTeamCapacity(), config.Model.GetMembersPerTeam()));
             this.Add(new Bridge(this));
         }
         sealed class CommandSpec : BufferBase
@@ -469,21 +469,21 @@ sealed partial class ComponentBuilder
     /// <summary>This model's memory layout.</summary>
     sealed class DeviceModel : RadioModelBase
     {
-        public override int QueryValue01() { return 5; }
-        public override int QueryValue02() { return 3; }
+        public override int GetCellCount() { return 5; }
+        public override int GetSubCellCount() { return 3; }
         public override int QueryValue03() { return 16; }
         public override int QueryValue04() { return 16; }
-        public override int QueryValue05() { return 4096; }
-        public override int QueryValue06() { return 1024; }
-        public override int QueryValue07() { return 5120; }
-        public override int QueryValue08() { return 1024; }
-        public override int QueryValue09() { return 6144; }
-        public override int QueryValue10() { return 512; }
-        public override int QueryValue11() { return 16; }
+        public override int GetChannelSourceAddress() { return 4096; }
+        public override int GetChannelSourceSize() { return 1024; }
+        public override int GetDigitalSourcesAddress() { return 5120; }
+        public override int GetDigitalSourcesSize() { return 1024; }
+        public override int GetForwarderAddress() { return 6144; }
+        public override int GetForwarderSize() { return 512; }
+        public override int GetChannelsPerZone() { return 16; }
         public override int QueryValue12() { return 32; }
         public override int QueryValue13() { return 4; }
-        public override int QueryValue14() { return 64; }
-        public override int QueryValue15() { return 16; }
+        public override int GetTeamCapacity() { return 64; }
+        public override int GetMembersPerTeam() { return 16; }
     }
 
     sealed class ComponentRegistry : IRegistry

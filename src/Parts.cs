@@ -349,7 +349,7 @@ public sealed class GroupCollection : IEnumerable<Playlist>
 		this.root = root;
 		this.name = name;
 		this.itemName = itemName;
-		this.capacity = root.Model.QueryValue11();
+		this.capacity = root.Model.GetChannelsPerZone();
 	}
 
 	/// <summary>How many channels a zone may hold.</summary>

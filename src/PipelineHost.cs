@@ -50,15 +50,15 @@ internal sealed partial class PipelineHost : DeviceConfig
             this.Add(new ErrorSink(DeviceRegistry.GetConfigA()));
             this.GetHost().Configure(options);
             this.Add((ComponentMarker)new PipelineMarker());
-            this.tables = new TableSet(config.Model.QueryValue01(), config.Model.QueryValue02());
+            this.tables = new TableSet(config.Model.GetCellCount(), config.Model.GetSubCellCount());
             this.Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
             this.Add(new AlarmSettings());
-            this.Add(new ChannelSource(StringTable.Lookup(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
-            this.buffer = new BufferDescriptor(StringTable.Lookup(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
-            this.Add(new Forwarder(StringTable.Lookup(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
+            this.Add(new ChannelSource(StringTable.Lookup(1317), config.Model.GetChannelSourceAddress(), config.Model.GetChannelSourceSize()));
+            this.buffer = new BufferDescriptor(StringTable.Lookup(1287), config.Model.GetDigitalSourcesAddress(), config.Model.GetDigitalSourcesSize());
+            this.Add(new Forwarder(StringTable.Lookup(1289), config.Model.GetForwarderAddress(), config.Model.GetForwarderSize()));
             this.Add(new GroupCollection(this.GetRoot(), StringTable.Lookup(1291), StringTable.Lookup(1292)));
             this.Add(new Cache());
-            this.Add(new LinkComponent(StringTable.Lookup(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
+            this.Add(new LinkComponent(StringTable.Lookup(1294), config.Model.GetTeamCapacity(), config.Model.GetMembersPerTeam()));
         }
 
         internal sealed class BufferDescriptor : BufferBase
@@ -235,21 +235,21 @@ internal sealed partial class PipelineHost
     /// <summary>This model's memory layout.</summary>
     private sealed class RadioModel : RadioModelBase
     {
-        public override int QueryValue01() { return 5; }
-        public override int QueryValue02() { return 3; }
+        public override int GetCellCount() { return 5; }
+        public override int GetSubCellCount() { return 3; }
         public override int QueryValue03() { return 16; }
         public override int QueryValue04() { return 12; }
-        public override int QueryValue05() { return 2048; }
-        public override int QueryValue06() { return 1024; }
-        public override int QueryValue07() { return 3072; }
-        public override int QueryValue08() { return 512; }
-        public override int QueryValue09() { return 3584; }
-        public override int QueryValue10() { return 512; }
-        public override int QueryValue11() { return 16; }
+        public override int GetChannelSourceAddress() { return 2048; }
+        public override int GetChannelSourceSize() { return 1024; }
+        public override int GetDigitalSourcesAddress() { return 3072; }
+        public override int GetDigitalSourcesSize() { return 512; }
+        public override int GetForwarderAddress() { return 3584; }
+        public override int GetForwarderSize() { return 512; }
+        public override int GetChannelsPerZone() { return 16; }
         public override int QueryValue12() { return 16; }
         public override int QueryValue13() { return 4; }
-        public override int QueryValue14() { return 32; }
-        public override int QueryValue15() { return 16; }
+        public override int GetTeamCapacity() { return 32; }
+        public override int GetMembersPerTeam() { return 16; }
     }
 
     private sealed partial class HostPipeline

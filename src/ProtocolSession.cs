@@ -74,21 +74,19 @@ internal sealed partial class ProtocolSession : DeviceConfig {
             base.Add((ComponentMarker)new ProtocolSession.ProtocolPipeline.HeaderBlock());
             // The two table sizes come from the radio model. LayoutTable needs at least 5 for the
             // first and at least 3 for the second.
-            this.layout = new ProtocolSession.ProtocolPipeline.LayoutTable(config.Model.QueryValue01(), config.Model.QueryValue02());
+            this.layout = new ProtocolSession.ProtocolPipeline.LayoutTable(config.Model.GetCellCount(), config.Model.GetSubCellCount());
             base.Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
             base.Add(new AlarmSettings());
             // Each area takes a name from the string table plus an offset and a size from the
             // model, so the model decides the memory layout.
-            base.Add(new ChannelSource(StringTable.Lookup(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
-            this.values = new ProtocolSession.ProtocolPipeline.ValueRecord(StringTable.Lookup(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
-            base.Add(new Forwarder(StringTable.Lookup(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
+            base.Add(new ChannelSource(StringTable.Lookup(1317), config.Model.GetChannelSourceAddress(), config.Model.GetChannelSourceSize()));
+            this.values = new ProtocolSession.ProtocolPipeline.ValueRecord(StringTable.Lookup(1287), config.Model.GetDigitalSourcesAddress(), config.Model.GetDigitalSourcesSize());
+            base.Add(new Forwarder(StringTable.Lookup(1289), config.Model.GetForwarderAddress(), config.Model.GetForwarderSize()));
             base.Add(new GroupCollection(this.GetRoot(), StringTable.Lookup(1291), StringTable.Lookup(1292)));
             base.Add(new Cache());
-            base.Add(new LinkComponent(StringTable.Lookup(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
+            base.Add(new LinkComponent(StringTable.Lookup(1294), config.Model.GetTeamCapacity(), config.Model.GetMembersPerTeam()));
             base.Add(new StatusFlags());
-            // This area uses the model's QueryOffset and QueryLimit rather than a numbered query
-            // pair.
-            base.Add(new ScheduleCollection(StringTable.Lookup(1325), config.Model.QueryOffset(), config.Model.QueryLimit()));
+            base.Add(new ScheduleCollection(StringTable.Lookup(1325), config.Model.GetScheduleAddress(), config.Model.GetScheduleSize()));
             base.Add(new AckHandler());
             base.Add(new Bridge(this));
         }
@@ -555,23 +553,23 @@ internal sealed partial class ProtocolSession {
     /// <summary>This model's memory layout.</summary>
     private sealed class SessionState : RadioModelBase
     {
-        public override int QueryValue01() { return 5; }
-        public override int QueryValue02() { return 3; }
+        public override int GetCellCount() { return 5; }
+        public override int GetSubCellCount() { return 3; }
         public override int QueryValue03() { return 32; }
         public override int QueryValue04() { return 16; }
-        public override int QueryValue05() { return 4096; }
-        public override int QueryValue06() { return 2048; }
-        public override int QueryValue07() { return 6144; }
-        public override int QueryValue08() { return 1024; }
-        public override int QueryValue09() { return 7168; }
-        public override int QueryValue10() { return 1024; }
-        public override int QueryValue11() { return 16; }
+        public override int GetChannelSourceAddress() { return 4096; }
+        public override int GetChannelSourceSize() { return 2048; }
+        public override int GetDigitalSourcesAddress() { return 6144; }
+        public override int GetDigitalSourcesSize() { return 1024; }
+        public override int GetForwarderAddress() { return 7168; }
+        public override int GetForwarderSize() { return 1024; }
+        public override int GetChannelsPerZone() { return 16; }
         public override int QueryValue12() { return 64; }
         public override int QueryValue13() { return 8; }
-        public override int QueryValue14() { return 128; }
-        public override int QueryValue15() { return 32; }
-        public override int QueryOffset() { return 8192; }
-        public override int QueryLimit() { return 1024; }
+        public override int GetTeamCapacity() { return 128; }
+        public override int GetMembersPerTeam() { return 32; }
+        public override int GetScheduleAddress() { return 8192; }
+        public override int GetScheduleSize() { return 1024; }
     }
 
     private sealed class SessionRegistry : IRegistry {

@@ -1,42 +1,42 @@
 public abstract class RadioModelBase
 {
-	public virtual int QueryLimit()
+	public virtual int GetScheduleSize()
 	{
 		return 0;
 	}
 
-	public virtual int QueryOffset()
+	public virtual int GetScheduleAddress()
 	{
 		return 0;
 	}
 
-	public abstract int QueryValue01();
+	public abstract int GetCellCount();
 
-	public abstract int QueryValue02();
+	public abstract int GetSubCellCount();
 
 	public abstract int QueryValue03();
 
 	public abstract int QueryValue04();
 
-	public abstract int QueryValue05();
+	public abstract int GetChannelSourceAddress();
 
-	public abstract int QueryValue06();
+	public abstract int GetChannelSourceSize();
 
-	public abstract int QueryValue07();
+	public abstract int GetDigitalSourcesAddress();
 
-	public abstract int QueryValue08();
+	public abstract int GetDigitalSourcesSize();
 
-	public abstract int QueryValue09();
+	public abstract int GetForwarderAddress();
 
-	public abstract int QueryValue10();
+	public abstract int GetForwarderSize();
 
-	public abstract int QueryValue11();
+	public abstract int GetChannelsPerZone();
 
 	public abstract int QueryValue12();
 
 	public abstract int QueryValue13();
 
-	public abstract int QueryValue14();
+	public abstract int GetTeamCapacity();
 
-	public abstract int QueryValue15();
+	public abstract int GetMembersPerTeam();
 }

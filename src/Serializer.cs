@@ -62,12 +62,12 @@ internal static class Serializer
 		{
 			w.Write(table.Capacity);
 			WriteCell(w, table.Header);
-			for (int i = 0; i < config.Model.QueryValue01(); i++)
+			for (int i = 0; i < config.Model.GetCellCount(); i++)
 			{
 				WriteCell(w, table.Cells[i]);
 			}
 			WriteCell(w, table.SubHeader);
-			for (int i = 0; i < config.Model.QueryValue02(); i++)
+			for (int i = 0; i < config.Model.GetSubCellCount(); i++)
 			{
 				WriteCell(w, table.SubCells[i]);
 			}

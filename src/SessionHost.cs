@@ -69,19 +69,19 @@ internal sealed partial class SessionHost : DeviceConfig
 			Add((ComponentMarker)new SessionMarker());
 			// Table sizes come from the model, so the model must be constructed before this
 			// pipeline.
-			valueTable = new ValueTable(config.Model.QueryValue01(), config.Model.QueryValue02());
+			valueTable = new ValueTable(config.Model.GetCellCount(), config.Model.GetSubCellCount());
 			Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
 			Add(new AlarmSettings());
-			Add(new ChannelSource(StringTable.Lookup(1317), config.Model.QueryValue05(), config.Model.QueryValue06()));
+			Add(new ChannelSource(StringTable.Lookup(1317), config.Model.GetChannelSourceAddress(), config.Model.GetChannelSourceSize()));
 			// The value table and this named record are kept in fields and never registered like
 			// the others.
-			namedRecord = new NamedRecord(StringTable.Lookup(1287), config.Model.QueryValue07(), config.Model.QueryValue08());
-			Add(new Forwarder(StringTable.Lookup(1289), config.Model.QueryValue09(), config.Model.QueryValue10()));
+			namedRecord = new NamedRecord(StringTable.Lookup(1287), config.Model.GetDigitalSourcesAddress(), config.Model.GetDigitalSourcesSize());
+			Add(new Forwarder(StringTable.Lookup(1289), config.Model.GetForwarderAddress(), config.Model.GetForwarderSize()));
 			// The group collection takes the components registered so far, so it has to stay after
 			// the earlier registrations.
 			Add(new GroupCollection(GetRoot(), StringTable.Lookup(1291), StringTable.Lookup(1292)));
 			Add(new Cache());
-			Add(new LinkComponent(StringTable.Lookup(1294), config.Model.QueryValue14(), config.Model.QueryValue15()));
+			Add(new LinkComponent(StringTable.Lookup(1294), config.Model.GetTeamCapacity(), config.Model.GetMembersPerTeam()));
 			Add(new AckHandler());
 			// The bridge gets this pipeline itself and is registered last, once everything it may
 			// look up is present.
@@ -371,21 +371,21 @@ internal sealed partial class SessionHost
 	/// <summary>This model's memory layout.</summary>
 	private sealed class RadioModel : RadioModelBase
 	{
-		public override int QueryValue01() { return 5; }
-		public override int QueryValue02() { return 3; }
+		public override int GetCellCount() { return 5; }
+		public override int GetSubCellCount() { return 3; }
 		public override int QueryValue03() { return 32; }
 		public override int QueryValue04() { return 16; }
-		public override int QueryValue05() { return 4096; }
-		public override int QueryValue06() { return 2048; }
-		public override int QueryValue07() { return 6144; }
-		public override int QueryValue08() { return 1024; }
-		public override int QueryValue09() { return 7168; }
-		public override int QueryValue10() { return 1024; }
-		public override int QueryValue11() { return 16; }
+		public override int GetChannelSourceAddress() { return 4096; }
+		public override int GetChannelSourceSize() { return 2048; }
+		public override int GetDigitalSourcesAddress() { return 6144; }
+		public override int GetDigitalSourcesSize() { return 1024; }
+		public override int GetForwarderAddress() { return 7168; }
+		public override int GetForwarderSize() { return 1024; }
+		public override int GetChannelsPerZone() { return 16; }
 		public override int QueryValue12() { return 64; }
 		public override int QueryValue13() { return 8; }
-		public override int QueryValue14() { return 128; }
-		public override int QueryValue15() { return 32; }
+		public override int GetTeamCapacity() { return 128; }
+		public override int GetMembersPerTeam() { return 32; }
 	}
 
 	private sealed class SessionRegistry : IRegistry

@@ -10,21 +10,21 @@ internal sealed class TestConfig : DeviceConfig
 
 	internal sealed class TestModel : RadioModelBase
 	{
-		public override int QueryValue01() { return 5; }
-		public override int QueryValue02() { return 3; }
+		public override int GetCellCount() { return 5; }
+		public override int GetSubCellCount() { return 3; }
 		public override int QueryValue03() { return 4; }
 		public override int QueryValue04() { return 8; }
-		public override int QueryValue05() { return 0; }
-		public override int QueryValue06() { return 0; }
-		public override int QueryValue07() { return 0; }
-		public override int QueryValue08() { return 0; }
-		public override int QueryValue09() { return 0; }
-		public override int QueryValue10() { return 0; }
-		public override int QueryValue11() { return 2; }
+		public override int GetChannelSourceAddress() { return 0; }
+		public override int GetChannelSourceSize() { return 0; }
+		public override int GetDigitalSourcesAddress() { return 0; }
+		public override int GetDigitalSourcesSize() { return 0; }
+		public override int GetForwarderAddress() { return 0; }
+		public override int GetForwarderSize() { return 0; }
+		public override int GetChannelsPerZone() { return 2; }
 		public override int QueryValue12() { return 0; }
 		public override int QueryValue13() { return 0; }
-		public override int QueryValue14() { return 2; }
-		public override int QueryValue15() { return 3; }
+		public override int GetTeamCapacity() { return 2; }
+		public override int GetMembersPerTeam() { return 3; }
 	}
 
 	internal sealed class TestPipeline : ComponentBase
