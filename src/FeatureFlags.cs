@@ -20,87 +20,87 @@ public class FeatureFlags
         return false;
     }
 
-    public virtual bool IsFeature02()
+    public virtual bool SupportsFrequencyOffset()
     {
         return false;
     }
 
-    public virtual bool IsFeature03()
+    public virtual bool SupportsCoupling()
     {
         return false;
     }
 
-    public virtual bool IsFeature04()
+    public virtual bool SupportsUseCode()
     {
         return false;
     }
 
-    public virtual bool IsFeature05()
+    public virtual bool SupportsSFrequencyGroupFlag()
     {
         return false;
     }
 
-    public virtual bool IsFeature06()
+    public virtual bool SupportsBc9()
     {
         return false;
     }
 
-    public virtual bool IsFeature07()
+    public virtual bool SupportsBaseMiscriticality()
     {
         return false;
     }
 
-    public virtual bool IsFeature08()
+    public virtual bool SupportsSourceFrequency()
     {
         return false;
     }
 
-    public virtual bool IsFeature09()
+    public virtual bool SupportsDirectCalling()
     {
         return false;
     }
 
-    public virtual bool IsFeature10()
+    public virtual bool SupportsDirectCommunication()
     {
         return false;
     }
 
-    public virtual bool IsFeature11()
+    public virtual bool SupportsAvailableRain()
     {
         return false;
     }
 
-    public virtual bool IsFeature12()
+    public virtual bool SupportsAirModeSwitch()
     {
         return false;
     }
 
-    public virtual bool IsFeature13()
+    public virtual bool SupportsTargetFrequency()
     {
         return false;
     }
 
-    public virtual bool IsFeature14()
+    public virtual bool SupportsRfcDirect()
     {
         return false;
     }
 
-    public virtual bool IsFeature15()
+    public virtual bool SupportsEqpFrequencyGroup()
     {
         return false;
     }
 
-    public virtual bool IsFeature16()
+    public virtual bool SupportsUsedInPtt()
     {
         return false;
     }
 
-    public virtual bool IsFeature17()
+    public virtual bool SupportsSourceDigitalFrequency()
     {
         return false;
     }
 
-    public virtual bool IsFeature18()
+    public virtual bool SupportsCallFrequency()
     {
         return false;
     }

@@ -15,39 +15,39 @@ public abstract class ChannelFeatureSet : FeatureFlags
 		return enabled;
 	}
 
-	public override bool IsFeature02() { return enabled; }
+	public override bool SupportsFrequencyOffset() { return enabled; }
 
-	public override bool IsFeature03() { return enabled; }
+	public override bool SupportsCoupling() { return enabled; }
 
-	public override bool IsFeature04() { return enabled; }
+	public override bool SupportsUseCode() { return enabled; }
 
-	public override bool IsFeature05() { return enabled; }
+	public override bool SupportsSFrequencyGroupFlag() { return enabled; }
 
-	public override bool IsFeature06() { return enabled; }
+	public override bool SupportsBc9() { return enabled; }
 
-	public override bool IsFeature07() { return enabled; }
+	public override bool SupportsBaseMiscriticality() { return enabled; }
 
-	public override bool IsFeature08() { return enabled; }
+	public override bool SupportsSourceFrequency() { return enabled; }
 
-	public override bool IsFeature09() { return enabled; }
+	public override bool SupportsDirectCalling() { return enabled; }
 
-	public override bool IsFeature10() { return enabled; }
+	public override bool SupportsDirectCommunication() { return enabled; }
 
-	public override bool IsFeature11() { return enabled; }
+	public override bool SupportsAvailableRain() { return enabled; }
 
-	public override bool IsFeature12() { return enabled; }
+	public override bool SupportsAirModeSwitch() { return enabled; }
 
-	public override bool IsFeature13() { return enabled; }
+	public override bool SupportsTargetFrequency() { return enabled; }
 
-	public override bool IsFeature14() { return enabled; }
+	public override bool SupportsRfcDirect() { return enabled; }
 
-	public override bool IsFeature15() { return enabled; }
+	public override bool SupportsEqpFrequencyGroup() { return enabled; }
 
-	public override bool IsFeature16() { return enabled; }
+	public override bool SupportsUsedInPtt() { return enabled; }
 
-	public override bool IsFeature17() { return enabled; }
+	public override bool SupportsSourceDigitalFrequency() { return enabled; }
 
-	public override bool IsFeature18() { return enabled; }
+	public override bool SupportsCallFrequency() { return enabled; }
 }
 
 /// <summary>The digital channel settings a model offers.</summary>

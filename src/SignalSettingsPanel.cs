@@ -19,7 +19,7 @@ public sealed class SignalSettingsPanel : UserControl
     #region 私有字段
 
     private DeviceConfig _ec;
-    private FeatureFlags _activatedEntity;
+    private FeatureFlags _activeFeatures;
     private DigitalFeatureSet _baseSystemInfo;
     private AnalogFeatureSet _baseSignalInfo;
     private Item _activatedCallSetting;
@@ -140,15 +140,15 @@ public sealed class SignalSettingsPanel : UserControl
         SetSignalTypes(signalTypes);
         _baseSystemInfo = ec.Pipeline.DigitalFeatures;
         _baseSignalInfo = ec.Pipeline.AnalogFeatures;
-        // The active feature set follows the panel's signal type. Every Feature0x check below asks
+        // The active feature set follows the panel's signal type. Every feature check below asks
         // the digital or analog set accordingly.
         if (GetSignalTypes() == SignalTypes.Digital)
         {
-            _activatedEntity = _baseSystemInfo;
+            _activeFeatures = _baseSystemInfo;
         }
         else
         {
-            _activatedEntity = _baseSignalInfo;
+            _activeFeatures = _baseSignalInfo;
         }
 
         // InitializeComponent runs last, so the event handlers it wires cannot fire before the
@@ -455,7 +455,7 @@ public sealed class SignalSettingsPanel : UserControl
             twentySecondDelayCheckBox.Text = StringTable.Lookup(3643);
             mainBaseUAMainFrequencyGroupCheckBox.Text = StringTable.Lookup(3625);
             if (GetSignalTypes() == SignalTypes.Digital
-                && _baseSystemInfo.IsFeature03()
+                && _baseSystemInfo.SupportsCoupling()
                 && _baseSystemInfo.SupportsCouplingFlag())
             {
                 baseUaFrequencyGroupLabel.Text = StringTable.Lookup(3626);
@@ -626,37 +626,37 @@ public sealed class SignalSettingsPanel : UserControl
     {
         bool visible = GetSignalTypes() == SignalTypes.Digital;
 
-        // & binds tighter than ||. This reads as Feature03 || (SupportsCouplingFlag & digital), so
-        // in analog mode only Feature03 decides visibility.
-        bool couplingVisible = _activatedEntity.IsFeature03() || _baseSystemInfo.SupportsCouplingFlag() & visible;
+        // & binds tighter than ||. This reads as SupportsCoupling || (SupportsCouplingFlag & digital),
+        // so in analog mode only SupportsCoupling decides visibility.
+        bool couplingVisible = _activeFeatures.SupportsCoupling() || _baseSystemInfo.SupportsCouplingFlag() & visible;
         baseUaFrequencyGroupComboBox.Visible = couplingVisible;
         baseUaFrequencyGroupLabel.Visible = couplingVisible;
 
-        useCodeCheckBox.Visible = _activatedEntity.IsFeature04();
-        sFrequencyGroupCheckBox.Visible = _activatedEntity.IsFeature05();
-        enableBc9CheckBox.Visible = _activatedEntity.IsFeature06();
-        enableBaseMiscriticalityCheckBox.Visible = _activatedEntity.IsFeature07();
+        useCodeCheckBox.Visible = _activeFeatures.SupportsUseCode();
+        sFrequencyGroupCheckBox.Visible = _activeFeatures.SupportsSFrequencyGroupFlag();
+        enableBc9CheckBox.Visible = _activeFeatures.SupportsBc9();
+        enableBaseMiscriticalityCheckBox.Visible = _activeFeatures.SupportsBaseMiscriticality();
 
-        bool sourceFrequencyVisible = _activatedEntity.IsFeature08();
+        bool sourceFrequencyVisible = _activeFeatures.SupportsSourceFrequency();
         sourceFrequencyTextBox.Visible = sourceFrequencyVisible;
         sourceFrequencyLabel.Visible = sourceFrequencyVisible;
 
-        bool directCallingVisible = _activatedEntity.IsFeature09();
+        bool directCallingVisible = _activeFeatures.SupportsDirectCalling();
         directCallingComboBox.Visible = directCallingVisible;
         boLianStaCallLabel.Visible = directCallingVisible;
 
-        directCommunicationCheckBox.Visible = _activatedEntity.IsFeature10();
-        availableRainCheckBox.Visible = _activatedEntity.IsFeature11();
-        airModeSwitchCheckBox.Visible = _activatedEntity.IsFeature12();
+        directCommunicationCheckBox.Visible = _activeFeatures.SupportsDirectCommunication();
+        availableRainCheckBox.Visible = _activeFeatures.SupportsAvailableRain();
+        airModeSwitchCheckBox.Visible = _activeFeatures.SupportsAirModeSwitch();
 
-        bool targetFrequencyVisible = _activatedEntity.IsFeature13();
+        bool targetFrequencyVisible = _activeFeatures.SupportsTargetFrequency();
         targetFrequencyTextBox.Visible = targetFrequencyVisible;
         e_RFLabel.Visible = targetFrequencyVisible;
 
-        rFTFrquencyGroupLabel.Visible = rFC_DirectComboBox.Visible = _activatedEntity.IsFeature14();
-        usedInPTTLabel.Visible = usedInPTTComboBox.Visible = _activatedEntity.IsFeature16();
-        sourceDigitalFrequencyLabel.Visible = sourceDigitalFrequencyNumericUpDown.Visible = _activatedEntity.IsFeature17();
-        callFrequencyLabel.Visible = callFrequencyNumericUpDown.Visible = _activatedEntity.IsFeature18();
+        rFTFrquencyGroupLabel.Visible = rFC_DirectComboBox.Visible = _activeFeatures.SupportsRfcDirect();
+        usedInPTTLabel.Visible = usedInPTTComboBox.Visible = _activeFeatures.SupportsUsedInPtt();
+        sourceDigitalFrequencyLabel.Visible = sourceDigitalFrequencyNumericUpDown.Visible = _activeFeatures.SupportsSourceDigitalFrequency();
+        callFrequencyLabel.Visible = callFrequencyNumericUpDown.Visible = _activeFeatures.SupportsCallFrequency();
 
         if (GetSignalTypes() == SignalTypes.Digital)
         {
@@ -791,7 +791,7 @@ public sealed class SignalSettingsPanel : UserControl
             // The PTT list is built last. Earlier steps, such as
             // InitializeMainBaseUAMainFrequencyGroup, rebuild it with the current selection, and
             // this call then restores the stored value.
-            if (_activatedEntity.IsFeature16())
+            if (_activeFeatures.SupportsUsedInPtt())
             {
                 InitializeUsedInPttList(_activatedCallSetting.UsedInPtt);
             }
@@ -804,22 +804,22 @@ public sealed class SignalSettingsPanel : UserControl
     private void InitializeCommonData()
     {
         titleLabel.Text = _activatedCallSetting.Title;
-        if (_activatedEntity.IsFeature04())
+        if (_activeFeatures.SupportsUseCode())
         {
             useCodeCheckBox.Checked = _activatedCallSetting.UseCode;
         }
 
-        if (_activatedEntity.IsFeature05())
+        if (_activeFeatures.SupportsSFrequencyGroupFlag())
         {
             sFrequencyGroupCheckBox.Checked = _activatedCallSetting.SFrequencyGroup;
         }
 
-        if (_activatedEntity.IsFeature06())
+        if (_activeFeatures.SupportsBc9())
         {
             enableBc9CheckBox.Checked = _activatedCallSetting.EnableBc9;
         }
 
-        if (_activatedEntity.IsFeature07())
+        if (_activeFeatures.SupportsBaseMiscriticality())
         {
             enableBaseMiscriticalityCheckBox.Checked = _activatedCallSetting.EnableBaseMiscriticality;
             // This may clear the main base group and hold checkboxes and fire their handlers.
@@ -827,18 +827,18 @@ public sealed class SignalSettingsPanel : UserControl
             InitializeEnableBaseMiscriticality();
         }
 
-        if (_activatedEntity.IsFeature08())
+        if (_activeFeatures.SupportsSourceFrequency())
         {
             _sourceFrequency = _activatedCallSetting.SourceFrequency;
             sourceFrequencyTextBox.Text = _sourceFrequency.ToString(StringResolver.GetString(534304385));
         }
 
-        if (_activatedEntity.IsFeature09())
+        if (_activeFeatures.SupportsDirectCalling())
         {
             directCallingComboBox.SelectedIndex = _activatedCallSetting.DirectCalling;
         }
 
-        if (_activatedEntity.IsFeature10())
+        if (_activeFeatures.SupportsDirectCommunication())
         {
             directCommunicationCheckBox.Checked = _activatedCallSetting.DirectCommunication;
             // The handler is called directly so the dependent checkbox is enabled even when
@@ -846,50 +846,50 @@ public sealed class SignalSettingsPanel : UserControl
             DirectCommunicationCheckBox_CheckedChanged(directCommunicationCheckBox, null);
         }
 
-        if (_activatedEntity.IsFeature11())
+        if (_activeFeatures.SupportsAvailableRain())
         {
             availableRainCheckBox.Checked = _activatedCallSetting.AvailableRain;
         }
 
-        if (_activatedEntity.IsFeature12())
+        if (_activeFeatures.SupportsAirModeSwitch())
         {
             airModeSwitchCheckBox.Checked = _activatedCallSetting.AirModeSwitch;
         }
 
-        if (_activatedEntity.IsFeature13())
+        if (_activeFeatures.SupportsTargetFrequency())
         {
             _targetFrequency = _activatedCallSetting.TargetFrequency;
             targetFrequencyTextBox.Text = _targetFrequency.ToString(StringResolver.GetString(534304385));
         }
 
-        if (_activatedEntity.IsFeature14())
+        if (_activeFeatures.SupportsRfcDirect())
         {
             rFC_DirectComboBox.SelectedIndex = _activatedCallSetting.RFC_Direct;
         }
 
-        if (_activatedEntity.IsFeature15())
+        if (_activeFeatures.SupportsEqpFrequencyGroup())
         {
             eqpFrquencyGroupComboBox.SelectedIndex = _activatedCallSetting.EqpFrequencyGroup;
         }
 
-        if (_activatedEntity.IsFeature17())
+        if (_activeFeatures.SupportsSourceDigitalFrequency())
         {
             sourceDigitalFrequencyNumericUpDown.Value = _activatedCallSetting.SourceDigitalFrequency;
         }
 
-        if (_activatedEntity.IsFeature18())
+        if (_activeFeatures.SupportsCallFrequency())
         {
             callFrequencyNumericUpDown.Value = _activatedCallSetting.CallFrequency;
         }
 
-        if (_activatedEntity.IsFeature02())
+        if (_activeFeatures.SupportsFrequencyOffset())
         {
             decimal frequencyOffset = Settings.Default.FrequencyOffset;
             frequencyOffsetTextBox.Text = frequencyOffset.ToString(StringResolver.GetString(534304385));
         }
 
-        // Bc9 can be edited only when target and source differ. If Feature08 or Feature13 is off,
-        // the field stays at its previous value, initially 0.
+        // Bc9 can be edited only when target and source differ. If SupportsSourceFrequency or
+        // SupportsTargetFrequency is off, the field stays at its previous value, initially 0.
         if (_targetFrequency == _sourceFrequency)
         {
             enableBc9CheckBox.Enabled = false;
@@ -1147,14 +1147,14 @@ public sealed class SignalSettingsPanel : UserControl
     /// </summary>
     private void InitializeCouplingData()
     {
-        if (_activatedEntity.IsFeature03())
+        if (_activeFeatures.SupportsCoupling())
         {
             _couplingList.Clear();
             // The default item is always at index 0. The fallback selection below relies on this.
             _couplingList.Add(CouplingItem.CreateDefault());
             List<Team> teams = null;
             List<Bundle2> pairedBundles = null;
-            if (_activatedEntity.IsFeature03())
+            if (_activeFeatures.SupportsCoupling())
             {
                 teams = _ec.Pipeline.Teams.GetItems();
             }
@@ -1224,7 +1224,7 @@ public sealed class SignalSettingsPanel : UserControl
     /// </summary>
     private void SaveCommonData()
     {
-        if (_activatedEntity.IsFeature03())
+        if (_activeFeatures.SupportsCoupling())
         {
             if (baseUaFrequencyGroupComboBox.SelectedValue is int)
             {
@@ -1258,7 +1258,7 @@ public sealed class SignalSettingsPanel : UserControl
             }
         }
 
-        if (_activatedEntity.IsFeature16())
+        if (_activeFeatures.SupportsUsedInPtt())
         {
             if (usedInPTTComboBox.SelectedValue is int)
             {
@@ -1271,77 +1271,77 @@ public sealed class SignalSettingsPanel : UserControl
             }
         }
 
-        if (_activatedEntity.IsFeature04())
+        if (_activeFeatures.SupportsUseCode())
         {
             _activatedCallSetting.UseCode = useCodeCheckBox.Checked;
         }
 
-        if (_activatedEntity.IsFeature05())
+        if (_activeFeatures.SupportsSFrequencyGroupFlag())
         {
             _activatedCallSetting.SFrequencyGroup = sFrequencyGroupCheckBox.Checked;
         }
 
-        if (_activatedEntity.IsFeature06())
+        if (_activeFeatures.SupportsBc9())
         {
             _activatedCallSetting.EnableBc9 = enableBc9CheckBox.Checked;
         }
 
-        if (_activatedEntity.IsFeature07())
+        if (_activeFeatures.SupportsBaseMiscriticality())
         {
             _activatedCallSetting.EnableBaseMiscriticality = enableBaseMiscriticalityCheckBox.Checked;
         }
 
-        if (_activatedEntity.IsFeature08())
+        if (_activeFeatures.SupportsSourceFrequency())
         {
             _activatedCallSetting.SourceFrequency = _sourceFrequency;
         }
 
-        if (_activatedEntity.IsFeature09())
+        if (_activeFeatures.SupportsDirectCalling())
         {
             _activatedCallSetting.DirectCalling = directCallingComboBox.SelectedIndex;
         }
 
-        if (_activatedEntity.IsFeature10())
+        if (_activeFeatures.SupportsDirectCommunication())
         {
             _activatedCallSetting.DirectCommunication = directCommunicationCheckBox.Checked;
         }
 
-        if (_activatedEntity.IsFeature11())
+        if (_activeFeatures.SupportsAvailableRain())
         {
             _activatedCallSetting.AvailableRain = availableRainCheckBox.Checked;
         }
 
-        if (_activatedEntity.IsFeature12())
+        if (_activeFeatures.SupportsAirModeSwitch())
         {
             _activatedCallSetting.AirModeSwitch = airModeSwitchCheckBox.Checked;
         }
 
-        if (_activatedEntity.IsFeature13())
+        if (_activeFeatures.SupportsTargetFrequency())
         {
             _activatedCallSetting.TargetFrequency = _targetFrequency;
         }
 
-        if (_activatedEntity.IsFeature14())
+        if (_activeFeatures.SupportsRfcDirect())
         {
             _activatedCallSetting.RFC_Direct = rFC_DirectComboBox.SelectedIndex;
         }
 
-        if (_activatedEntity.IsFeature15())
+        if (_activeFeatures.SupportsEqpFrequencyGroup())
         {
             _activatedCallSetting.EqpFrequencyGroup = eqpFrquencyGroupComboBox.SelectedIndex;
         }
 
-        if (_activatedEntity.IsFeature17())
+        if (_activeFeatures.SupportsSourceDigitalFrequency())
         {
             _activatedCallSetting.SourceDigitalFrequency = (int)sourceDigitalFrequencyNumericUpDown.Value;
         }
 
-        if (_activatedEntity.IsFeature18())
+        if (_activeFeatures.SupportsCallFrequency())
         {
             _activatedCallSetting.CallFrequency = (int)callFrequencyNumericUpDown.Value;
         }
 
-        if (_activatedEntity.IsFeature02())
+        if (_activeFeatures.SupportsFrequencyOffset())
         {
             decimal frequencyOffset = 0;
             // The offset is not part of the record. It goes to application settings and is saved
