@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// A choice of the coupling list: a group (flag set) or a paired bundle (flag clear). Its ID packs the id in the
-/// low 7 bits and the flag above them; the default item stands for none with Team.MaxNameLength().
+/// low 7 bits and the flag above them; the default item stands for none with Team.DefaultId().
 /// </summary>
 public sealed class CouplingItem
 {
@@ -24,7 +24,7 @@ public sealed class CouplingItem
 
 	public static CouplingItem CreateDefault()
 	{
-		return new CouplingItem { ID = Team.MaxNameLength(), Name = ChannelSettingsBase.DefaultText };
+		return new CouplingItem { ID = Team.DefaultId(), Name = ChannelSettingsBase.DefaultText };
 	}
 
 	/// <summary>The groups, then the paired bundles; either list may be missing.</summary>

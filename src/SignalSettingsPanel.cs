@@ -25,15 +25,15 @@ public sealed class SignalSettingsPanel : UserControl
     private Item _activatedCallSetting;
 
     private Bundle _defaultBundle;
-    private DigitalSourceItem _communicationZoneComboBoxItem;
-    private AnalogSourceItem _eqpFrquencyGroupComboBoxItem;
-    private Message2 _specialModeComboBoxItem;
+    private DigitalSourceItem _defaultDigitalSource;
+    private AnalogSourceItem _defaultAnalogSource;
+    private Message2 _defaultMessage;
 
     private List<CouplingItem> _couplingList;
     private List<Bundle> _bundleList;
     private List<DigitalSourceItem> _digitalSourceList;
     private List<AnalogSourceItem> _analogSourceList;
-    private List<AnalogSourceItem> _analogSourceList2;
+    private List<AnalogSourceItem> _terminalTypeSourceList;
     private List<Message2> _messageList;
     private List<PolarityItem> _polarityList;
 
@@ -129,7 +129,7 @@ public sealed class SignalSettingsPanel : UserControl
         _bundleList = new List<Bundle>();
         _digitalSourceList = new List<DigitalSourceItem>();
         _analogSourceList = new List<AnalogSourceItem>();
-        _analogSourceList2 = new List<AnalogSourceItem>();
+        _terminalTypeSourceList = new List<AnalogSourceItem>();
         _messageList = new List<Message2>();
         _polarityList = new List<PolarityItem>();
         _lookupEntryList = new List<LookupEntry>();
@@ -547,9 +547,9 @@ public sealed class SignalSettingsPanel : UserControl
 
             // These default items head their bound lists. Their DefaultId values are what the save
             // methods write when no int is selected.
-            _eqpFrquencyGroupComboBoxItem = new AnalogSourceItem();
-            _eqpFrquencyGroupComboBoxItem.ID = AnalogSourceItem.DefaultId();
-            _eqpFrquencyGroupComboBoxItem.Name = defaultName;
+            _defaultAnalogSource = new AnalogSourceItem();
+            _defaultAnalogSource.ID = AnalogSourceItem.DefaultId();
+            _defaultAnalogSource.Name = defaultName;
 
             this.slaveStationNumberingComboBox.DisplayMember = displayMember;
             this.slaveStationNumberingComboBox.ValueMember = valueMember;
@@ -570,16 +570,16 @@ public sealed class SignalSettingsPanel : UserControl
 
             // The digital placeholder comes from the profile's factory, so it has the same shape
             // as the real source items, with its id and name then overwritten.
-            _communicationZoneComboBoxItem = _ec.Pipeline.DigitalSources.CreateItem(SignalTypes.Digital, CallTypes.None);
-            _communicationZoneComboBoxItem.ID = DigitalSourceItem.DefaultId();
-            _communicationZoneComboBoxItem.Name = defaultName;
+            _defaultDigitalSource = _ec.Pipeline.DigitalSources.CreateItem(SignalTypes.Digital, CallTypes.None);
+            _defaultDigitalSource.ID = DigitalSourceItem.DefaultId();
+            _defaultDigitalSource.Name = defaultName;
 
             this.rFComboBox.DisplayMember = displayMember;
             this.rFComboBox.ValueMember = valueMember;
 
-            _specialModeComboBoxItem = new Message2();
-            _specialModeComboBoxItem.ID = Message2.DefaultId();
-            _specialModeComboBoxItem.Name = defaultName;
+            _defaultMessage = new Message2();
+            _defaultMessage.ID = Message2.DefaultId();
+            _defaultMessage.Name = defaultName;
 
             this.rTFrquencyGroupComboBox.DisplayMember = displayMember;
             this.rTFrquencyGroupComboBox.ValueMember = valueMember;
@@ -926,7 +926,7 @@ public sealed class SignalSettingsPanel : UserControl
         if (_baseSystemInfo.SupportsRF())
         {
             _digitalSourceList.Clear();
-            _digitalSourceList.Add(_communicationZoneComboBoxItem);
+            _digitalSourceList.Add(_defaultDigitalSource);
             _digitalSourceList.AddRange(_ec.Pipeline.DigitalSources.GetItems());
             rFComboBox.DataSource = _digitalSourceList;
             ((CurrencyManager)rFComboBox.BindingContext[rFComboBox.DataSource]).Refresh();
@@ -942,7 +942,7 @@ public sealed class SignalSettingsPanel : UserControl
         if (_baseSystemInfo.SupportsRTFrequencyGroup())
         {
             _messageList.Clear();
-            _messageList.Add(_specialModeComboBoxItem);
+            _messageList.Add(_defaultMessage);
             _messageList.AddRange(_ec.Pipeline.Catalog.GetMessages());
             rTFrquencyGroupComboBox.DataSource = _messageList;
             ((CurrencyManager)rTFrquencyGroupComboBox.BindingContext[rTFrquencyGroupComboBox.DataSource]).Refresh();
@@ -1022,7 +1022,7 @@ public sealed class SignalSettingsPanel : UserControl
         if (_baseSignalInfo.SupportsSlaveStationNumbering())
         {
             _analogSourceList.Clear();
-            _analogSourceList.Add(_eqpFrquencyGroupComboBoxItem);
+            _analogSourceList.Add(_defaultAnalogSource);
             _analogSourceList.AddRange(_ec.Pipeline.Catalog.GetAnalogSources());
             slaveStationNumberingComboBox.DataSource = _analogSourceList;
             ((CurrencyManager)slaveStationNumberingComboBox.BindingContext[slaveStationNumberingComboBox.DataSource]).Refresh();
@@ -1041,10 +1041,10 @@ public sealed class SignalSettingsPanel : UserControl
 
         if (_baseSignalInfo.SupportsTerminalType())
         {
-            _analogSourceList2.Clear();
-            _analogSourceList2.Add(_eqpFrquencyGroupComboBoxItem);
-            _analogSourceList2.AddRange(_ec.Pipeline.Catalog.GetAnalogSources());
-            terminalTypeComboBox.DataSource = _analogSourceList2;
+            _terminalTypeSourceList.Clear();
+            _terminalTypeSourceList.Add(_defaultAnalogSource);
+            _terminalTypeSourceList.AddRange(_ec.Pipeline.Catalog.GetAnalogSources());
+            terminalTypeComboBox.DataSource = _terminalTypeSourceList;
             ((CurrencyManager)terminalTypeComboBox.BindingContext[terminalTypeComboBox.DataSource]).Refresh();
             terminalTypeComboBox.SelectedValue = _activatedCallSetting.TerminalTypeId;
 
@@ -1233,10 +1233,10 @@ public sealed class SignalSettingsPanel : UserControl
                 // This mirrors the load path, which builds ids with flag true when flags are
                 // unsupported.
                 _activatedCallSetting.CouplingFlag = true;
-                // A value equal to Team.MaxNameLength() is stored unmasked with the flag left
+                // A value equal to Team.DefaultId() is stored unmasked with the flag left
                 // true. It also matches the id written in the else branch when nothing is
                 // selected.
-                if (couplingId != Team.MaxNameLength())
+                if (couplingId != Team.DefaultId())
                 {
                     if (GetSignalTypes() == SignalTypes.Digital && _baseSystemInfo.SupportsCouplingFlag())
                     {
@@ -1251,9 +1251,9 @@ public sealed class SignalSettingsPanel : UserControl
             }
             else
             {
-                // With no int selection, the coupling id falls back to the Team.MaxNameLength()
+                // With no int selection, the coupling id falls back to the Team.DefaultId()
                 // value and the flag is cleared.
-                _activatedCallSetting.CouplingId = Team.MaxNameLength();
+                _activatedCallSetting.CouplingId = Team.DefaultId();
                 _activatedCallSetting.CouplingFlag = false;
             }
         }
@@ -1549,12 +1549,12 @@ public sealed class SignalSettingsPanel : UserControl
     private void UpdateCouplingOptions()
     {
         // The flag decides which of the two checkboxes can be edited. A flagged coupling enables
-        // useCode, an unflagged one enables slaveRevertIdleDelay, and the Team.MaxNameLength()
+        // useCode, an unflagged one enables slaveRevertIdleDelay, and the Team.DefaultId()
         // value or no selection disables both.
         if (baseUaFrequencyGroupComboBox.SelectedValue is int)
         {
             int couplingId = (int)baseUaFrequencyGroupComboBox.SelectedValue;
-            if (couplingId != Team.MaxNameLength())
+            if (couplingId != Team.DefaultId())
             {
                 if (GetSignalTypes() == SignalTypes.Digital && _baseSystemInfo.SupportsCouplingFlag())
                 {

@@ -23,7 +23,7 @@ public sealed class Team : IComparable
 		this.members.Add(Item.GetDefaultId());
 	}
 
-	internal static int MaxNameLength()
+	internal static int DefaultId()
 	{
 		return 255;
 	}

@@ -12,7 +12,7 @@ public class ChannelSettingsTests
 		Assert.Equal(2, CouplingItem.MakeId(130, false));
 		Assert.True(CouplingItem.HasFlag(130));
 		Assert.False(CouplingItem.HasFlag(2));
-		Assert.Equal(Team.MaxNameLength(), CouplingItem.MakeId(CouplingItem.CreateDefault().ID, true));
+		Assert.Equal(Team.DefaultId(), CouplingItem.MakeId(CouplingItem.CreateDefault().ID, true));
 		List<CouplingItem> items = CouplingItem.CreateList(new List<Team> { new Team { ID = 3, Name = "Fire" } }, null);
 		Assert.Equal(CouplingItem.MakeId(3, true), items.Single().ID);
 		Assert.Equal(CouplingItem.MakeId(4, false), CouplingItem.CreateList(null, new List<Bundle2> { new Bundle2 { ID = 4 } }).Single().ID);
