@@ -22,7 +22,6 @@ sealed partial class ComponentBuilder : DeviceConfig
         if (initialize)
         {
             this.initializer.Load();
-            return;
         }
     }
 
@@ -49,9 +48,7 @@ sealed partial class ComponentBuilder : DeviceConfig
         /// </summary>
         set
         {
-            ComponentInitializer componentInitializer = value as ComponentInitializer;
-            
-            this.initializer = componentInitializer;
+            this.initializer = value as ComponentInitializer;
         }
     }
 

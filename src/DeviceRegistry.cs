@@ -227,8 +227,7 @@ public static class DeviceRegistry
 
 	internal static DeviceConfig2 FindConfigByName(string name)
 	{
-		DeviceConfig2[] array = GetAllConfigs();
-		foreach (DeviceConfig2 config in array)
+		foreach (DeviceConfig2 config in GetAllConfigs())
 		{
 			if (config.GetName() == name)
 			{
@@ -240,8 +239,7 @@ public static class DeviceRegistry
 
 	internal static bool HasConfigNamed(string name)
 	{
-		DeviceConfig2[] array = GetAllConfigs();
-		foreach (DeviceConfig2 config in array)
+		foreach (DeviceConfig2 config in GetAllConfigs())
 		{
 			if (config.GetName() == name)
 			{

@@ -49,7 +49,7 @@ internal sealed partial class PipelineHost : DeviceConfig
             this.Add(config);
             this.Add(new ErrorSink(DeviceRegistry.GetConfigA()));
             this.GetHost().Configure(options);
-            this.Add((ComponentMarker)new PipelineMarker());
+            this.Add(new PipelineMarker());
             this.tables = new TableSet(config.Model.GetCellCount(), config.Model.GetSubCellCount());
             this.Add(new Binding(config.Model.QueryValue03(), config.Model.QueryValue04()));
             this.Add(new AlarmSettings());

@@ -71,7 +71,7 @@ internal sealed partial class ProtocolSession : DeviceConfig {
             // The host is configured with the caller's options after the config and error sink are
             // registered, and before any memory-area component is added.
             this.GetHost().Configure(options);
-            base.Add((ComponentMarker)new ProtocolSession.ProtocolPipeline.HeaderBlock());
+            base.Add(new ProtocolSession.ProtocolPipeline.HeaderBlock());
             // The two table sizes come from the radio model. LayoutTable needs at least 5 for the
             // first and at least 3 for the second.
             this.layout = new ProtocolSession.ProtocolPipeline.LayoutTable(config.Model.GetCellCount(), config.Model.GetSubCellCount());

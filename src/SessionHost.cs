@@ -66,7 +66,7 @@ internal sealed partial class SessionHost : DeviceConfig
 			Add(config);
 			Add(new ErrorSink(DeviceRegistry.GetConfigC()));
 			GetHost().Configure(options);
-			Add((ComponentMarker)new SessionMarker());
+			Add(new SessionMarker());
 			// Table sizes come from the model, so the model must be constructed before this
 			// pipeline.
 			valueTable = new ValueTable(config.Model.GetCellCount(), config.Model.GetSubCellCount());
