@@ -89,9 +89,9 @@ sealed partial class ComponentBuilder : DeviceConfig
         {
             public CommandSpec(string name, int start, int length)
             {
-                this.Add(name);
-                this.Add(start);
-                this.AddLength(length);
+                this.SetName(name);
+                this.SetAddress(start);
+                this.SetSize(length);
             }
         }
         /// <summary>

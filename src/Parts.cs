@@ -261,21 +261,6 @@ public abstract class BufferBase : MemoryArea
 
 	private readonly List<DigitalSourceItem> digitalItems = new List<DigitalSourceItem>();
 
-	protected void Add(string name)
-	{
-		SetName(name);
-	}
-
-	protected void Add(int address)
-	{
-		SetAddress(address);
-	}
-
-	protected void AddLength(int size)
-	{
-		SetSize(size);
-	}
-
 	public List<DigitalSourceItem> GetAnalogItems()
 	{
 		return analogItems;

@@ -65,9 +65,9 @@ internal sealed partial class PipelineHost : DeviceConfig
         {
             public BufferDescriptor(string name, int value, int size)
             {
-                this.Add(name);
-                this.Add(value);
-                this.AddLength(size);
+                this.SetName(name);
+                this.SetAddress(value);
+                this.SetSize(size);
             }
         }
 

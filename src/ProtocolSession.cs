@@ -96,9 +96,9 @@ internal sealed partial class ProtocolSession : DeviceConfig {
         /// </summary>
         internal sealed class ValueRecord : BufferBase {
             public ValueRecord(string name, int offset, int length) {
-                base.Add(name);
-                base.Add(offset);
-                base.AddLength(length);
+                base.SetName(name);
+                base.SetAddress(offset);
+                base.SetSize(length);
             }
         }
 

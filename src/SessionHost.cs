@@ -96,9 +96,9 @@ internal sealed partial class SessionHost : DeviceConfig
 		{
 			public NamedRecord(string name, int first, int second)
 			{
-				Add(name);
-				Add(first);
-				AddLength(second);
+				SetName(name);
+				SetAddress(first);
+				SetSize(second);
 			}
 		}
 
