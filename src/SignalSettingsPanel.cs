@@ -663,12 +663,12 @@ public sealed class SignalSettingsPanel : UserControl
             // The digital maximum is 495 and the analog maximum is 510, both in steps of 15 from
             // 15. That gives 33 steps digitally and 34 in analog. Only the analog top value
             // carries a text, shown as MaximumText.
-            sourceDigitalFrequencyNumericUpDown.Maximum = new decimal(495);
+            sourceDigitalFrequencyNumericUpDown.Maximum = 495;
             sourceDigitalFrequencyNumericUpDown.MaximumText = string.Empty;
         }
         else
         {
-            sourceDigitalFrequencyNumericUpDown.Maximum = new decimal(510);
+            sourceDigitalFrequencyNumericUpDown.Maximum = 510;
             sourceDigitalFrequencyNumericUpDown.MaximumText = StringTable.Lookup(3655);
         }
 
@@ -884,8 +884,7 @@ public sealed class SignalSettingsPanel : UserControl
 
         if (_activeFeatures.SupportsFrequencyOffset())
         {
-            decimal frequencyOffset = Settings.Default.FrequencyOffset;
-            frequencyOffsetTextBox.Text = frequencyOffset.ToString(StringResolver.GetString(534304385));
+            frequencyOffsetTextBox.Text = Settings.Default.FrequencyOffset.ToString(StringResolver.GetString(534304385));
         }
 
         // Bc9 can be edited only when target and source differ. If SupportsSourceFrequency or
@@ -1348,7 +1347,7 @@ public sealed class SignalSettingsPanel : UserControl
             // immediately. Unparseable text leaves the stored offset unchanged.
             if (decimal.TryParse(frequencyOffsetTextBox.Text, out frequencyOffset))
             {
-                Settings.Default.FrequencyOffset = Convert.ToDecimal(frequencyOffset);
+                Settings.Default.FrequencyOffset = frequencyOffset;
                 Settings.Default.Save();
             }
         }
@@ -1732,13 +1731,13 @@ public sealed class SignalSettingsPanel : UserControl
                 // range. With source 400, minimum 350 and offset -60, the offset becomes -50. This
                 // step runs before the 0.00005 snap, so the snap can only move the value toward
                 // zero and never past the limit again.
-                if (_sourceFrequency + frequency < (decimal)GetHostOptions().GetMinFrequency())
+                if (_sourceFrequency + frequency < GetHostOptions().GetMinFrequency())
                 {
-                    frequency = (decimal)GetHostOptions().GetMinFrequency() - _sourceFrequency;
+                    frequency = GetHostOptions().GetMinFrequency() - _sourceFrequency;
                 }
-                else if (_sourceFrequency + frequency > (decimal)GetHostOptions().GetMaxFrequency())
+                else if (_sourceFrequency + frequency > GetHostOptions().GetMaxFrequency())
                 {
-                    frequency = (decimal)GetHostOptions().GetMaxFrequency() - _sourceFrequency;
+                    frequency = GetHostOptions().GetMaxFrequency() - _sourceFrequency;
                 }
 
                 // Snap the offset to a multiple of 0.00005 by dropping the remainder. Decimal %
@@ -1806,17 +1805,17 @@ public sealed class SignalSettingsPanel : UserControl
         // never yields a zero frequency.
         if (frequencyTemp == 0)
         {
-            return (decimal)GetHostOptions().GetMinFrequency();
+            return GetHostOptions().GetMinFrequency();
         }
 
         // 不能超出频率上下限
-        if (frequencyTemp > (decimal)GetHostOptions().GetMaxFrequency())
+        if (frequencyTemp > GetHostOptions().GetMaxFrequency())
         {
-            frequencyTemp = (decimal)GetHostOptions().GetMaxFrequency();
+            frequencyTemp = GetHostOptions().GetMaxFrequency();
         }
-        else if (frequencyTemp < (decimal)GetHostOptions().GetMinFrequency())
+        else if (frequencyTemp < GetHostOptions().GetMinFrequency())
         {
-            frequencyTemp = (decimal)GetHostOptions().GetMinFrequency();
+            frequencyTemp = GetHostOptions().GetMinFrequency();
         }
 
         // A value is kept if it is already a multiple of either 0.00625 or 0.005. Otherwise it is
