@@ -289,7 +289,7 @@ internal static class UsbSecureChannel
 		int num;
 		int num1 = 0;
 		byte num2 = 0;
-		int length = (int)b.Length - 1;
+		int length = b.Length - 1;
 		num = 0;
 		while (num < length)
 		{
@@ -383,7 +383,7 @@ internal static class UsbSecureChannel
 			if (usb.Receive(ref buf, num))
 			{
 				buf = UsbSecureChannel._aesServer.Decrypt(buf);
-				if ((int)buf.Length == size)
+				if (buf.Length == size)
 				{
 					return true;
 				}
@@ -419,7 +419,7 @@ internal static class UsbSecureChannel
 		{
 			return true;
 		}
-		if ((int)buf.Length == 1)
+		if (buf.Length == 1)
 		{
 			if (buf[0] == FrameMarkers.Ack() || buf[0] == FrameMarkers.Enquiry() || buf[0] == FrameMarkers.Nak() || buf[0] == FrameMarkers.EndOfSession())
 			{
@@ -553,17 +553,17 @@ internal static class UsbSecureChannel
 
 	public static bool DispatchFrame(byte[] receiveData, ComponentBase component)
 	{
-		if ((int)receiveData.Length < 6)
+		if (receiveData.Length < 6)
 		{
 			return false;
 		}
-		if (receiveData[0] != FrameMarkers.FrameStart() || receiveData[1] != FrameMarkers.Reply() || receiveData[(int)receiveData.Length - 1] != FrameMarkers.FrameEnd())
+		if (receiveData[0] != FrameMarkers.FrameStart() || receiveData[1] != FrameMarkers.Reply() || receiveData[receiveData.Length - 1] != FrameMarkers.FrameEnd())
 		{
 			StatusLog.Error(StringResolver.GetString(534284511));
 			return false;
 		}
 		int num = ByteConverter.ToUInt16(receiveData, 2);
-		if ((int)receiveData.Length != num + 6)
+		if (receiveData.Length != num + 6)
 		{
 			StatusLog.Error(StringResolver.GetString(534284458));
 			return false;
@@ -1144,9 +1144,9 @@ internal static class UsbSecureChannel
 			return false;
 		}
 		int num = 0;
-		while (num < (int)data.Length)
+		while (num < data.Length)
 		{
-			int length = (int)data.Length - num;
+			int length = data.Length - num;
 			if (length >= 256)
 			{
 				length = 256;
@@ -1158,7 +1158,7 @@ internal static class UsbSecureChannel
 			if (UsbSecureChannel.USB_SendCommand(usb, numArray, true) && UsbSecureChannel.USB_wait(usb))
 			{
 				num = num + length;
-				worker.ReportProgress(num * 100 / (int)data.Length);
+				worker.ReportProgress(num * 100 / data.Length);
 			}
 			else
 			{
