@@ -37,7 +37,7 @@ internal static class FrameMarkers
 		return 0x52;
 	}
 
-	/// <summary>The command that carries data to the radio.</summary>
+	/// <summary>The command that carries data, to the radio or in its reply.</summary>
 	public static byte WriteCommand()
 	{
 		return 0x57;

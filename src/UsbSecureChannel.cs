@@ -139,7 +139,7 @@ internal static class UsbSecureChannel
 		{
 			int length = buf.Length;
 			byte[] request = new byte[4];
-			request[0] = 82;
+			request[0] = FrameMarkers.ReadCommand();
 			request[1] = (byte)(block >> 4 & 255);
 			request[2] = (byte)((block << 4 & 255) + subBlock);
 			request[3] = (byte)length;
@@ -293,7 +293,7 @@ internal static class UsbSecureChannel
 		num = 0;
 		while (num < length)
 		{
-			if (b[num] == 87)
+			if (b[num] == FrameMarkers.WriteCommand())
 			{
 				break;
 			}
