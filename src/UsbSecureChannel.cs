@@ -287,8 +287,7 @@ internal static class UsbSecureChannel
 	internal static byte ComputeChecksum(byte[] b)
 	{
 		int num;
-		int num1 = 0;
-		byte num2 = 0;
+		int sum = 0;
 		int length = b.Length - 1;
 		num = 0;
 		while (num < length)
@@ -302,11 +301,10 @@ internal static class UsbSecureChannel
 		num = num + 4;
 		while (num < length)
 		{
-			num1 = num1 + b[num];
+			sum = sum + b[num];
 			num++;
 		}
-		num2 = Convert.ToByte(num1 % 256);
-		return num2;
+		return Convert.ToByte(sum % 256);
 	}
 
 	internal static void SetKeyFromPassword(string strKey)
